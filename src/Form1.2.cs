@@ -1,0 +1,448 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+using System.Drawing.Drawing2D;
+using OpenCvSharp;
+using OpenCvSharp.Extensions;
+using WindowsFormsApp1;
+using System.Windows.Forms.DataVisualization.Charting;
+
+
+namespace AnalyzePhantom
+{
+    public partial class Form1 : Form
+    {
+        #region 디버그
+        
+        private void debug_radioButton2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (matrixForAuto == null) { return; }
+            if (!debug_radioButton2.Checked) return;
+
+            Mat newImage = analyzingObject.Clone();
+            Mat matrixImage = phantomOriginal.Clone();
+
+            Ellipse[,] em = smForAuto.eMatrix;
+            int OUT_U = em.GetUpperBound(0);
+            int OUT_D = em.GetLowerBound(0);
+            int J_U = em.GetUpperBound(1);
+            int J_D = em.GetLowerBound(1);
+
+            for (int i = OUT_D; i <= OUT_U; i++)
+            {
+                for (int j = J_D; j <= J_U; j++)
+                {
+                    Ellipse c = em[i, j];
+                    if (c != null)
+                    {
+                        // Cv2.Ellipse takes semi-axes, so the detected width and height are
+                        // halved.
+                        Cv2.Ellipse(newImage, (OpenCvSharp.Point)c.c, new OpenCvSharp.Size(c.w * 0.5, c.h * 0.5), 0, 0, 360, Scalar.Blue, 3, LineTypes.Link8);
+                        // The ball's row and col give its place in the reference grid, which is
+                        // drawn at the same spot on the reference image.
+                        Cv2.Circle(matrixImage, mm.Matrix[c.row, c.col].MyPosition.X, mm.Matrix[c.row, c.col].MyPosition.Y, 3, Scalar.Blue, 2, LineTypes.Link8);
+                    }
+
+                }
+            }
+            debug_pictureBox1.Image = BitmapConverter.ToBitmap(newImage);
+            debug_pictureBox2.Image = BitmapConverter.ToBitmap(matrixImage);
+        }
+        private void debug_radioButton3_CheckedChanged(object sender, EventArgs e)
+        {
+            if (matrixForAuto == null) { return; }
+            if (!debug_radioButton3.Checked) return;
+
+            Mat newImage = analyzingObject.Clone();
+            Mat matrixImage = phantomOriginal.Clone();
+            
+            int no;
+            // Marks in yellow each detected ball that appears in no cell of eMatrix, which are the
+            // balls left unmatched.
+            foreach(Ellipse c in smForAuto.cvm_auto.em.circles)
+            {
+                no = 0;
+                for (int i = 0; i < smForAuto.eMatrix.GetLength(0); i++)
+                {
+                    for (int j = 0; j < smForAuto.eMatrix.GetLength(1); j++)
+                    {
+                        // The flag is reset for each circle and set once a matching cell is found.
+                        // Only circles still at 0 are drawn.
+                        if(smForAuto.eMatrix[i,j] != null && smForAuto.eMatrix[i,j].Equals(c))
+                        {
+                            no = 1;
+                            break;
+                        }
+                    }
+                }
+                if(no == 0)
+                {
+                    Cv2.Ellipse(newImage, (OpenCvSharp.Point)c.c, new OpenCvSharp.Size(c.w * 0.5, c.h * 0.5), 0, 0, 360, Scalar.Yellow, 3, LineTypes.Link8);
+                }
+            }
+
+            for (int i = 0; i < MAX_ROW; i++)
+            {
+                for (int j = 0; j < MAX_COL; j++)
+                {
+                    // Reference balls that were never perceived are drawn in yellow on the
+                    // reference image.
+                    if (!mm.Matrix[i, j].Perceived)
+                    {
+                        Cv2.Circle(matrixImage, mm.Matrix[i, j].MyPosition.X, mm.Matrix[i, j].MyPosition.Y, 3, Scalar.Yellow, 2, LineTypes.Link8);
+                    }
+                }
+            }
+            
+            debug_pictureBox1.Image = BitmapConverter.ToBitmap(newImage);
+            debug_pictureBox2.Image = BitmapConverter.ToBitmap(matrixImage);
+        }
+        private void debug_radioButton4_CheckedChanged(object sender, EventArgs e)
+        {
+            if (matrixForAuto == null) { return; }
+            if (!debug_radioButton4.Checked) return;
+
+            Mat newImage = analyzingObject.Clone();
+            Mat matrixImage = phantomOriginal.Clone();
+
+            List<BallMatching.BallLine> ll = smForAuto.cvm_auto.em.ll;
+            Scalar[] sc = { Scalar.Red, Scalar.Orange, Scalar.Yellow, Scalar.LimeGreen, Scalar.LightBlue, Scalar.Blue, Scalar.Purple};
+            int tcnt = 0;
+
+            foreach (BallMatching.BallLine c in ll)
+            {
+                foreach(Ellipse e1 in c)
+                {
+                    if (e1 != null)
+                    {
+                        // The radius is the mean of the two semi-axes. For example, w = 20 and h =
+                        // 12 give 8.
+                        Cv2.Circle(newImage, new OpenCvSharp.Point(e1.x, e1.y), ((e1.w + e1.h) / 4), sc[tcnt], 3, LineTypes.Link8);
+                        // A row or col of -1 means the ball has no grid position, so nothing is
+                        // drawn on the reference image.
+                        if(e1.row != -1 & e1.col!=-1)
+                            Cv2.Circle(matrixImage, mm.Matrix[e1.row, e1.col].MyPosition.X, mm.Matrix[e1.row, e1.col].MyPosition.Y, 3, sc[tcnt], 2, LineTypes.Link8);
+                    }
+                }
+                // Every line gets one of seven colours, cycling back to red after purple.
+                tcnt++;
+                if (tcnt == 7) tcnt = 0;
+            }
+
+            debug_pictureBox1.Image = BitmapConverter.ToBitmap(newImage);
+            debug_pictureBox2.Image = BitmapConverter.ToBitmap(matrixImage);
+        }
+        private void debug_radioButton5_CheckedChanged(object sender, EventArgs e)
+        {
+            if (matrixForAuto == null) { return; }
+            if (!debug_radioButton5.Checked) return;
+
+            Mat newImage = analyzingObject.Clone();
+            Mat matrixImage = phantomOriginal.Clone();
+
+            foreach (BallMatching.BallLine l in smForAuto.cvm_auto.em.ll)
+            {
+                foreach(Ellipse ball in l)
+                {
+                    if(ball!= null)
+                    {
+                        // All balls on detected lines are drawn first as thick pink rings, so the
+                        // column chains drawn afterward sit on top.
+                        Cv2.Circle(newImage, new OpenCvSharp.Point(ball.x, ball.y), ((ball.w + ball.h) / 5), Scalar.Pink, 10, LineTypes.Link8);
+                    }
+                }
+            }
+
+            Scalar[] sc = { Scalar.Red, Scalar.Orange, Scalar.Yellow, Scalar.LimeGreen, Scalar.LightBlue, Scalar.Blue, Scalar.Purple };
+            int tcnt = 0;
+
+        
+            // Columns are walked from last to first, so the colour cycle starts at the rightmost
+            // column.
+            for (int j = MAX_COL - 1; j != -1; j--)
+            {
+                Ellipse previous = null;
+                // Within a column, each non-null ball is linked to the previous non-null ball
+                // above it. Empty cells are skipped rather than breaking the chain.
+                for (int i = 0; i < MAX_ROW; i++)
+                {
+                    Ellipse cur = smForAuto.eMatrix[i, j];
+
+                    if (cur!=null && e!=null)
+                    {
+                        Cv2.Circle(newImage, new OpenCvSharp.Point(cur.x, cur.y), ((cur.w + cur.h) / 4), sc[tcnt], 3, LineTypes.Link8);
+                        Cv2.Circle(matrixImage, mm.Matrix[cur.row, cur.col].MyPosition.X, mm.Matrix[cur.row, cur.col].MyPosition.Y, 3, sc[tcnt], 2, LineTypes.Link8);
+
+                        if (previous != null)
+                        {
+                            Cv2.Line(newImage, new OpenCvSharp.Point(cur.x, cur.y), new OpenCvSharp.Point(previous.x, previous.y), sc[tcnt], 3);
+                            Cv2.Line(matrixImage, mm.Matrix[cur.row, cur.col].MyPosition, mm.Matrix[previous.row, previous.col].MyPosition, sc[tcnt], 3);
+                        }
+                        previous = cur;
+                    }
+                }
+                tcnt++;
+                if (tcnt == 7) tcnt = 0;
+            }
+            debug_pictureBox1.Image = BitmapConverter.ToBitmap(newImage);
+            debug_pictureBox2.Image = BitmapConverter.ToBitmap(matrixImage);
+        }
+        
+
+        private void debug_radioButton6_CheckedChanged(object sender, EventArgs e)
+        {
+            if (matrixForAuto == null) { return; }
+            drawOnDebugOriginal();
+        }
+        private void debug_find_nearby_point(System.Drawing.Point p)
+        {
+
+            // Clamps the mapped point to the image so clicks in the blank bands select the nearest
+            // edge ball.
+            if (p.X < 0) p.X = 0;
+            if (p.X > debug_pictureBox1.Image.Width) p.X = debug_pictureBox1.Image.Width;
+            if (p.Y < 0) p.Y = 0;
+            if (p.Y > debug_pictureBox1.Image.Height) p.Y = debug_pictureBox1.Image.Height;
+
+
+            // Picks the non-null detected ball whose centre is closest in image pixels. If every
+            // cell is null, the selection stays at row 0, column 0.
+            double minLength = double.MaxValue;
+
+            int r = 0;
+            int c = 0;
+            for (int i = 0; i < matrixForAuto.GetLength(0); i++)
+            {
+               for(int j =0; j < matrixForAuto.GetLength(1); j++)
+                {
+                    if (matrixForAuto[i, j] != null)
+                    {
+                        double len = Math.Sqrt((p.X - matrixForAuto[i, j].c.X) * (p.X - matrixForAuto[i, j].c.X) + (p.Y - matrixForAuto[i, j].c.Y) * (p.Y - matrixForAuto[i, j].c.Y));
+                        if (len < minLength)
+                        {
+                            minLength = len;
+                            r = i;
+                            c = j;
+                        }
+                    }
+                }   
+            }
+            // The stored row and column index both matrixForAuto and mm.Matrix, so the two views
+            // stay aligned.
+            debugSelectedBallrow = r;
+            debugSelectedBallcol = c;
+        }
+        private void debug_pictureBox1_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (matrixForAuto == null) { return; }
+            if (!debug_radioButton6.Checked) return;
+
+            System.Drawing.Point p = new System.Drawing.Point();
+
+            int pre = debug_pictureBox1.Image.Width;
+            int nxt = debug_pictureBox1.Image.Height;
+
+            int blankX = 0;
+            int blankY = 0;
+
+            double wFactor = Convert.ToDouble(debug_pictureBox1.Width) / Convert.ToDouble(pre);
+            double hFactor = Convert.ToDouble(debug_pictureBox1.Height) / Convert.ToDouble(nxt);
+
+            // Maps a click in the picture box to image pixels, assuming the image is scaled to fit
+            // and centred. If the box is taller than the image scaled to its width, the image
+            // fills the width with blank bands above and below; otherwise it fills the height with
+            // bands left and right. Example: a 1000x500 image in a 400x400 box gives wFactor 0.4
+            // and a scaled height of 200 < 400, so blankY = 200, the top band is 100, and a click
+            // at (200, 150) maps to (500, 125).
+            if (debug_pictureBox1.Height > nxt * wFactor)
+            {
+                p.X = pre * e.X / debug_pictureBox1.Width;
+                blankY = (int)(wFactor * nxt);
+                // Removes the top band first, then scales by the same width ratio. A click inside
+                // a band yields a negative or oversized Y, which debug_find_nearby_point clamps.
+                p.Y = (e.Y - (debug_pictureBox1.Height - blankY) / 2);
+                p.Y = (pre * p.Y) / debug_pictureBox1.Width;
+            }
+            else
+            {
+                p.Y = nxt * e.Y / debug_pictureBox1.Height;
+                blankX = (int)(hFactor * pre);
+                p.X = (e.X - (debug_pictureBox1.Width - blankX) / 2);
+                // Same correction along X, using the height ratio because the image fills the
+                // height here.
+                p.X = (nxt * p.X) / debug_pictureBox1.Height;
+            }
+
+            debug_find_nearby_point(p);
+            // Setting the radio button false and then true forces CheckedChanged to fire, which
+            // redraws with the new selection. Setting true alone would raise no event, since it is
+            // already checked.
+            debug_radioButton6.Checked = false;
+            debug_radioButton6.Checked = true;
+        }
+        private void debug_checkBox3_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!debug_radioButton6.Checked) return;
+            drawOnDebugOriginal();
+        }
+        private void debug_checkBox2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!debug_radioButton6.Checked) return;
+            drawOnDebugOriginal();
+        }
+        private void debug_checkBox1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!debug_radioButton6.Checked) return;
+            drawOnDebugOriginal();
+        }
+        private void drawOnDebugOriginal()
+        {
+
+            if (!debug_radioButton6.Checked) return;
+
+            Mat newImage = analyzingObject.Clone();
+            Mat matrixImage = phantomOriginal.Clone();
+
+            // Assumes the selected cell holds a ball. The click handler only ever selects a
+            // non-null cell, or 0,0 when none exist.
+            Ellipse center = matrixForAuto[debugSelectedBallrow, debugSelectedBallcol];
+            OpenCvSharp.Point matCenter = mm.Matrix[debugSelectedBallrow, debugSelectedBallcol].MyPosition;
+            Scalar[] sc = {
+                Scalar.Red,Scalar.Orange,Scalar.Yellow,Scalar.LimeGreen,
+                Scalar.LightBlue, Scalar.Blue,Scalar.Purple
+            };
+            
+            //자신
+            if (debug_checkBox1.Checked)
+            {
+                //원본 
+                Cv2.Ellipse(newImage, (OpenCvSharp.Point)center.c, new OpenCvSharp.Size(center.w * 0.5, center.h * 0.5), 0, 0, 360, Scalar.Red, 3, LineTypes.Link8);
+                //비교
+                Cv2.Circle(matrixImage, matCenter.X, matCenter.Y, 3, Scalar.Red, 2, LineTypes.Link8);
+            }
+            //가로선
+            if (debug_checkBox2.Checked)
+            {
+                Ellipse previous = null;
+                OpenCvSharp.Point matPrevious = new OpenCvSharp.Point();
+
+                // Walks the selected row. Each ball is coloured by its column index modulo 7,
+                // while the linking segments use the row's colour.
+                for (int i = 0; i < matrixForAuto.GetLength(1); i++)
+                {
+                    Ellipse newE = matrixForAuto[debugSelectedBallrow, i];
+                    OpenCvSharp.Point mat = mm.Matrix[debugSelectedBallrow, i].MyPosition;
+
+                    if (newE != null)
+                    {
+                        Cv2.Ellipse(newImage, (OpenCvSharp.Point)newE.c, new OpenCvSharp.Size(newE.w * 0.5, newE.h * 0.5), 0, 0, 360, sc[i % 7], 3, LineTypes.Link8);
+                        Cv2.Circle(matrixImage, mat.X, mat.Y, 3, sc[i % 7], 2, LineTypes.Link8);
+
+                        // The first non-null ball only starts the chain. Segments join consecutive
+                        // non-null balls, so gaps are bridged.
+                        if (previous == null) {
+                            previous = newE;
+                            matPrevious = mat;
+                        }
+                        else
+                        {
+                            Cv2.Line(newImage, new OpenCvSharp.Point(newE.x, newE.y), new OpenCvSharp.Point(previous.x, previous.y), sc[debugSelectedBallrow % 7], 1);
+                            Cv2.Line(matrixImage, mat, matPrevious, sc[debugSelectedBallrow % 7], 1);
+                            previous = newE;
+                            matPrevious = mat;
+                        }
+                    }
+                }
+            }
+
+            //세로선
+            if (debug_checkBox3.Checked)
+            {
+                Ellipse previous = null;
+                OpenCvSharp.Point matPrevious = new OpenCvSharp.Point();
+
+                // Same as the row case, but down the selected column. Balls are coloured by row
+                // index and segments use the column's colour.
+                for (int i = 0; i < matrixForAuto.GetLength(0); i++)
+                {
+                    Ellipse newE = matrixForAuto[i, debugSelectedBallcol];
+                    OpenCvSharp.Point mat = mm.Matrix[i, debugSelectedBallcol].MyPosition;
+
+                    if (newE != null)
+                    {
+                        Cv2.Ellipse(newImage, (OpenCvSharp.Point)newE.c, new OpenCvSharp.Size(newE.w * 0.5, newE.h * 0.5), 0, 0, 360, sc[i % 7], 3, LineTypes.Link8);
+                        Cv2.Circle(matrixImage, mat.X, mat.Y, 3, sc[i % 7], 2, LineTypes.Link8);
+
+                        if (previous == null) {
+                            previous = newE;
+                            matPrevious = mat;
+                        }
+                        else
+                        {
+                            Cv2.Line(newImage, new OpenCvSharp.Point(newE.x, newE.y), new OpenCvSharp.Point(previous.x, previous.y), sc[debugSelectedBallcol % 7], 1);
+                            Cv2.Line(matrixImage, mat, matPrevious, sc[debugSelectedBallcol % 7], 1);
+                            previous = newE;
+                            matPrevious = mat;
+                        }
+                    }
+
+                }
+            }
+            debug_pictureBox1.Image = BitmapConverter.ToBitmap(newImage);
+            debug_pictureBox2.Image = BitmapConverter.ToBitmap(matrixImage);
+        }
+
+        #endregion
+        private void confirm_btn1_Click(object sender, EventArgs e)
+        {
+            // Switches between the two confirm panels. The debug split view is shown only with the
+            // second panel.
+            matching_confirm_panel2.Visible = true;
+            matching_confirm_panel1.Visible = false;
+            debug_splitContainer1.Visible = true;
+        }
+        private void confirm_btn2_Click(object sender, EventArgs e)
+        {
+            matching_confirm_panel2.Visible = false;
+            matching_confirm_panel1.Visible = true;
+            debug_splitContainer1.Visible = false;
+        }
+        private void info_button1_Click(object sender, EventArgs e)
+        {
+            System.Drawing.Size frmsize = new System.Drawing.Size();
+            frmsize.Width = this.Width;
+            frmsize.Height = this.Height;
+            
+            // The screenshot copies the screen area under the form, so anything covering the form
+            // is captured too.
+            Bitmap bmp = new Bitmap(frmsize.Width, frmsize.Height);
+            Graphics g = Graphics.FromImage(bmp);
+            g.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, frmsize);
+
+
+            // Nothing is saved until an image has been analysed.
+            if (analyzingObject == null) { return; }
+            string dirPath = directory_create("Result");
+            // The file is named from the second entry of resultPath and written as a JPEG into the
+            // Result directory.
+            string newName = resultPath[1];
+            bmp.Save(dirPath + "\\" + newName + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+        }
+
+        /// <summary>
+        /// 사용 중인 모든 리소스를 정리합니다.
+        /// </summary>
+        /// <param name="disposing">관리되는 리소스를 삭제해야 하면 true이고, 그렇지 않으면 false입니다.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
