@@ -410,6 +410,66 @@ namespace AnalyzePhantom
             matching_confirm_panel1.Visible = true;
             debug_splitContainer1.Visible = false;
         }
+        /// <summary>
+        /// 0 = home, 1 = Image Layer, 2 = MTF, 3 = Central ray, 4 = Image gain velocity, 5 = Result,
+        /// in the order of the menu buttons. The marker moves beside the chosen button and only its
+        /// view is shown.
+        /// </summary>
+        private void checkCurrentBtn(int index)
+        {
+            Button[] buttons = { btnHome, btn_menu1, btn_menu2, btn_menu3, btn_menu4, btn_menu5 };
+            SplitContainer[] views = { null, focal_layer_splitContainer1, mtf_splitContainer1,
+                central_ray_splitContainer1, image_gain_splitContainer1, info_splitContainer1 };
+            currentButton = index;
+            curSelected.Height = buttons[index].Height;
+            curSelected.Top = buttons[index].Top;
+            panel_info.Visible = index != 0;
+            for (int i = 1; i < views.Length; i++)
+            {
+                views[i].Visible = i == index;
+            }
+        }
+        private void btnHome_Ciick(object sender, EventArgs e) { checkCurrentBtn(0); }
+        private void btn_menu1_Click(object sender, EventArgs e) { checkCurrentBtn(1); }
+        private void btn_menu2_Click(object sender, EventArgs e) { checkCurrentBtn(2); }
+        private void btn_menu3_Click(object sender, EventArgs e) { checkCurrentBtn(3); }
+        private void btn_menu4_Click(object sender, EventArgs e) { checkCurrentBtn(4); }
+        private void btn_menu5_Click(object sender, EventArgs e) { checkCurrentBtn(5); }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        private void btnMin_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Minimized;
+        }
+        private void btnMax_Click(object sender, EventArgs e)
+        {
+            WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+        }
+
+        // The window has no border: a left press on the menu, the top bar or the form drags it.
+        private void dragWindow(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                ReleaseCapture();
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+            }
+        }
+        private void panelTop_MouseDown(object sender, MouseEventArgs e) { dragWindow(e); }
+        private void panelMenu_MouseDown(object sender, MouseEventArgs e) { dragWindow(e); }
+        private void Form1_MouseDown(object sender, MouseEventArgs e) { dragWindow(e); }
+
+        private void button_home_for_image_select_Click(object sender, EventArgs e)
+        {
+            DialogResult answer = MessageBox.Show("한 장의 영상을 분석하려면 '예', 폴더의 슬라이스 영상(.jpg)을 분석하려면 '아니요'를 누르세요.",
+                "분석 방법 선택", MessageBoxButtons.YesNoCancel);
+            if (answer == DialogResult.Cancel) return;
+            decideAnalyzeType(answer == DialogResult.Yes ? 0 : 1);
+            checkCurrentBtn(1);
+        }
         private void info_button1_Click(object sender, EventArgs e)
         {
             System.Drawing.Size frmsize = new System.Drawing.Size();

@@ -10,7 +10,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using Dicom;
 using Dicom.Imaging;
-using Dicom.Imaging.Mathematics;
 using MathNet.Numerics;
 using MathNet.Numerics.LinearAlgebra;
 using System.Numerics;

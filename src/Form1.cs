@@ -922,7 +922,7 @@ namespace AnalyzePhantom
 
             Mat temp = analyzingObject.Clone();
             Mat temp2 = phantomOriginal.Clone();
-            foreach (Ellipse e in smForAuto.cvm_auto.em.circles)
+            foreach (Ellipse el in smForAuto.cvm_auto.em.circles)
             {
                 int use = 0;
                 for (int i = 0; i < smForAuto.eMatrix.GetLength(0); i++)
@@ -931,13 +931,13 @@ namespace AnalyzePhantom
                     {
                         if (smForAuto.eMatrix[i, j] != null)
                         {
-                            if (smForAuto.eMatrix[i, j].Equals(e)) use = 1;
+                            if (smForAuto.eMatrix[i, j].Equals(el)) use = 1;
                         }
                     }
                 }
                 if (use == 1)
-                    Cv2.Ellipse(temp, e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Red, 3, LineTypes.Link8);
-                else Cv2.Ellipse(temp, e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Green, 3, LineTypes.Link8);
+                    Cv2.Ellipse(temp, el.c, new OpenCvSharp.Size(el.w * 0.5, el.h * 0.5), 0, 0, 360, Scalar.Red, 3, LineTypes.Link8);
+                else Cv2.Ellipse(temp, el.c, new OpenCvSharp.Size(el.w * 0.5, el.h * 0.5), 0, 0, 360, Scalar.Green, 3, LineTypes.Link8);
             }
 
             for (int i = 0; i < MAX_ROW; i++)
