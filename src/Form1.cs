@@ -424,6 +424,7 @@ namespace AnalyzePhantom
             Ellipse newest = null;
             int t = 2;
             double interval = 0;
+            chart_velocity1.Series["Series1"].Points.Clear();
 
             // Begin at the first pair of adjacent balls that are both present.
             for (int i = 0; i < 37; i++)
@@ -542,10 +543,10 @@ namespace AnalyzePhantom
         /// </summary>
         private void decideAnalyzeType(int select)
         {
+            if (mm != null) mm.rotCenter.Clear();
             if (select == 0)
             {
                 resetAnalyzeCount();
-                if (mm != null) mm.rotCenter.Clear();
 
                 List<string> result = uiManager.ShowFileOpenDialog();
                 if (!result[0].Equals(""))
@@ -597,6 +598,7 @@ namespace AnalyzePhantom
                             original[original_count] = new Mat(original[original_count], rect);
 
                             original_count++;
+                            resultPath = new List<string> { f.FullName, f.Name };
                             panel_focal_original_listBox.Items.Add(Path.GetFileName(f.FullName));
                             panel_focal_result_listBox.Items.Add("result_" + Path.GetFileName(f.FullName));
 
@@ -617,10 +619,10 @@ namespace AnalyzePhantom
                     {
                         analyzeResult[i] = (sm.cvm_slice[i].complexBluePrint);
                     }
-                    panel_focal_original_listBox.SelectedIndex = oldest_count;
-                    panel_focal_result_listBox.SelectedIndex = oldest_count;
                     analyze_count = original_count;
                     analyzeResult[analyze_count - 1] = (sm.cvm_auto.complexBluePrint);
+                    panel_focal_original_listBox.SelectedIndex = oldest_count;
+                    panel_focal_result_listBox.SelectedIndex = oldest_count;
                     smForAuto = sm;
                     matrixForAuto = sm.eMatrix;
                     analyze(matrixForAuto);

@@ -265,8 +265,8 @@ namespace AnalyzePhantom
         }
 
         /// <summary>
-        /// Flags every reference cell whose detection slot is non-null. Cells already flagged are
-        /// never cleared, so calls only add flags. eMatrix must be at least MAX_ROW by MAX_COL.
+        /// Flags every reference cell whose detection slot is non-null and clears the others, so
+        /// the flags are those of the last eMatrix. eMatrix must be at least MAX_ROW by MAX_COL.
         /// </summary>
         public void checkPerceived(Ellipse[,] eMatrix)
         {
@@ -274,10 +274,7 @@ namespace AnalyzePhantom
             {
                 for(int j=0; j<MAX_COL; j++)
                 {
-                    if(eMatrix[i, j] != null)
-                    {
-                        Matrix[i, j].setPerceived(true);
-                    }
+                    Matrix[i, j].setPerceived(eMatrix[i, j] != null);
                 }
             }
         }
@@ -1179,8 +1176,8 @@ namespace AnalyzePhantom
             Point pointE1 = new Point();
             Point dpoint = new Point();
 
-            // prev_slope and prev_b start at 3 and 0. If column 0 has no ray, the first real ray
-            // is intersected with y = 3x.
+            // The first ray drawn only seeds prev_slope and prev_b; each later ray is intersected
+            // with the previous one.
             double slope = 3;
             double b = 0;
 
@@ -1188,6 +1185,7 @@ namespace AnalyzePhantom
             double prev_b = 0;
 
             int length = 1000;
+            bool seeded = false;
 
             for (int i = 0; i < MAX_COL; i++)
             {
@@ -1327,11 +1325,12 @@ namespace AnalyzePhantom
                     }
                     Cv2.Line(blueprint, pointS1, dpoint, Scalar.IndianRed, 2);
 
-                    // Only column 0 seeds the previous line without producing an intersection.
-                    if (i == 0)
+                    // The first ray drawn seeds the previous line without producing an intersection.
+                    if (!seeded)
                     {
                         prev_slope = slope;
                         prev_b = b;
+                        seeded = true;
                     }
                     else
                     {
@@ -1362,6 +1361,7 @@ namespace AnalyzePhantom
             // column ray.
             prev_slope = 3;
             prev_b = 0;
+            seeded = false;
 
             foreach (var c in extraTop)
             {
@@ -1375,10 +1375,6 @@ namespace AnalyzePhantom
                 int indexright2 = -1;
                 int indexright1 = -1;
                 int indexmid = -1;
-
-                // j is the count of extraTop intersections used to pick the seed line. It only
-                // increases after an intersection has been recorded.
-                int j = 0;
 
                 for (int k = 0; k < MAX_COL; k++)
                 {
@@ -1472,7 +1468,7 @@ namespace AnalyzePhantom
 
 
                     slope = (double)(pointS1.Y - pointE1.Y) / (double)(pointS1.X - pointE1.X);
-
+                    b = (pointS1.Y - slope * (pointS1.X));
 
                     if (pointS1.X - pointE1.X > 0)
                     {
@@ -1486,18 +1482,17 @@ namespace AnalyzePhantom
                     }
                     Cv2.Line(blueprint, pointS1, dpoint, Scalar.IndianRed, 2);
 
-                    if (j == 0)
+                    if (!seeded)
                     {
                         prev_slope = slope;
                         prev_b = b;
+                        seeded = true;
                     }
                     else
                     {
                         Point rotcenterp = new Point(0, 0);
                         if (prev_slope - slope != 0)
                         {
-                            // b is still 0 at this point for extraTop rays, so these intersections
-                            // use lines through the origin.
                             rotcenterp.X = (int)((b - prev_b) / (prev_slope - slope));
                             rotcenterp.Y = (int)(slope * rotcenterp.X + b);
 
@@ -1505,7 +1500,6 @@ namespace AnalyzePhantom
 
                             prev_slope = slope;
                             prev_b = b;
-                            j++;
                         }
                     }
                 }
