@@ -689,6 +689,7 @@ namespace AnalyzePhantom
 
             //image output
             modifyMatching(eMatrix);
+            debug_radioButton1.Checked = false;
             debug_radioButton1.Checked = true;
 
             Mat imt = phantomOriginal.Clone();
