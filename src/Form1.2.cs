@@ -464,7 +464,7 @@ namespace AnalyzePhantom
 
         private void button_home_for_image_select_Click(object sender, EventArgs e)
         {
-            DialogResult answer = MessageBox.Show("한 장의 영상을 분석하려면 '예', 폴더의 슬라이스 영상(.jpg)을 분석하려면 '아니요'를 누르세요.",
+            DialogResult answer = MessageBox.Show("한 장의 영상을 분석하려면 '예(Yes)', 폴더의 슬라이스 영상(.jpg)을 분석하려면 '아니요(No)'를 누르세요.",
                 "분석 방법 선택", MessageBoxButtons.YesNoCancel);
             if (answer == DialogResult.Cancel) return;
             decideAnalyzeType(answer == DialogResult.Yes ? 0 : 1);
