@@ -85,9 +85,7 @@ namespace AnalyzePhantom.Tests
         public void ResultPageShowsTheMtfOfTheFourBallsOrADash()
         {
             PhantomPicture.UseOutputFolder();
-            PhantomPicture picture = new PhantomPicture(new[] { (11, 3) });
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mtf_phantom.png");
-            picture.Image.SaveImage(path);
+            string path = new PhantomPicture(new[] { (11, 3) }).Save("mtf_phantom.png");
             using (Form1 form = new Form1())
             {
                 form.Show();

@@ -42,6 +42,13 @@ namespace AnalyzePhantom.Tests
             }
         }
 
+        public string Save(string name)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
+            Image.SaveImage(path);
+            return path;
+        }
+
         /// <summary>The program reads its blueprint from the working folder, as when started from its output folder.</summary>
         public static void UseOutputFolder() => Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 

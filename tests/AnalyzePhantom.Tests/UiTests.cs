@@ -103,8 +103,7 @@ namespace AnalyzePhantom.Tests
         public void OnePictureThroughThePreviewFillsTheViews()
         {
             PhantomPicture picture = new PhantomPicture();
-            string path = Path.Combine(Path.GetTempPath(), "phantom.png");
-            picture.Image.SaveImage(path);
+            string path = picture.Save("phantom.png");
             using (Form1 form = ShownForm1())
             {
                 Form3 preview = Preview(new List<string> { path, "phantom.png", ".png" }, picture.Image.ToBitmap());
@@ -128,9 +127,7 @@ namespace AnalyzePhantom.Tests
         [Fact]
         public void VelocityChartShowsOnlyTheLastPicture()
         {
-            PhantomPicture picture = new PhantomPicture();
-            string path = Path.Combine(Path.GetTempPath(), "velocity.png");
-            picture.Image.SaveImage(path);
+            string path = new PhantomPicture().Save("velocity.png");
             using (Form1 form = ShownForm1())
             {
                 List<string> file = new List<string> { path, "velocity.png", ".png" };
