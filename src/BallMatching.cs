@@ -49,48 +49,43 @@ namespace WindowsFormsApp1
             double dy = RowSpacing(columns, ballHeight);
             Dictionary<Ellipse, int> relRow = new Dictionary<Ellipse, int>();
             Dictionary<Ellipse, double> residual = new Dictionary<Ellipse, double>();
-            int start = columns.IndexOf(columns.OrderByDescending(c => c.balls.Count).First());
-            double startRef = columns[start].balls.Min(e => e.y);
+            int start = columns.IndexOf(Fullest(columns));
+            double startRef = NumberRows(columns[start], columns[start].balls.Min(e => e.y), dy, relRow, residual);
             double rowRef = startRef;
-            for (int i = start; i < columns.Count; i++)
+            for (int i = start + 1; i < columns.Count; i++)
                 rowRef = NumberRows(columns[i], rowRef, dy, relRow, residual);
             rowRef = startRef;
-            for (int i = start; i >= 0; i--)
+            for (int i = start - 1; i >= 0; i--)
                 rowRef = NumberRows(columns[i], rowRef, dy, relRow, residual);
+            List<(Ellipse ball, int row, int col)> numbered = columns
+                .SelectMany(c => c.balls.Where(relRow.ContainsKey).Select(e => (e, relRow[e], c.index))).ToList();
 
             // The shift of the numbering that puts the most balls on real reference cells.
-            int minC = columns.Min(c => c.index), maxC = columns.Max(c => c.index);
-            int minR = relRow.Values.DefaultIfEmpty(0).Min(), maxR = relRow.Values.DefaultIfEmpty(0).Max();
+            int minC = numbered.Min(n => n.col), maxC = numbered.Max(n => n.col);
+            int minR = numbered.Min(n => n.row), maxR = numbered.Max(n => n.row);
             int bestCount = -1, bestRow = 0, bestCol = 0;
             for (int oc = -maxC; oc < maxCol - minC; oc++)
             {
                 for (int or = -maxR; or < maxRow - minR; or++)
                 {
-                    int count = 0;
-                    foreach (Column c in columns)
-                        foreach (Ellipse e in c.balls)
-                            if (relRow.TryGetValue(e, out int r) && IsCell(valid, r + or, c.index + oc)) count++;
+                    int count = numbered.Count(n => IsCell(valid, n.row + or, n.col + oc));
                     if (count > bestCount) { bestCount = count; bestRow = or; bestCol = oc; }
                 }
             }
 
-            foreach (Column c in columns)
+            foreach (var (e, r, c) in numbered)
             {
-                foreach (Ellipse e in c.balls)
+                int row = r + bestRow, col = c + bestCol;
+                if (!IsCell(valid, row, col)) continue;
+                Ellipse other = matrix[row, col];
+                if (other != null)
                 {
-                    if (!relRow.TryGetValue(e, out int r)) continue;
-                    int row = r + bestRow, col = c.index + bestCol;
-                    if (!IsCell(valid, row, col)) continue;
-                    Ellipse other = matrix[row, col];
-                    if (other != null)
-                    {
-                        if (residual[other] <= residual[e]) continue;
-                        other.row = -1; other.col = -1;
-                    }
-                    matrix[row, col] = e;
-                    e.row = row;
-                    e.col = col;
+                    if (residual[other] <= residual[e]) continue;
+                    other.row = -1; other.col = -1;
                 }
+                matrix[row, col] = e;
+                e.row = row;
+                e.col = col;
             }
             return matrix;
         }
@@ -98,6 +93,11 @@ namespace WindowsFormsApp1
         private static bool IsCell(bool[,] valid, int r, int c)
         {
             return r >= 0 && c >= 0 && r < valid.GetLength(0) && c < valid.GetLength(1) && valid[r, c];
+        }
+
+        private static Column Fullest(List<Column> columns)
+        {
+            return columns.OrderByDescending(c => c.balls.Count).First();
         }
 
         private static double Median(IEnumerable<double> values)
@@ -124,7 +124,7 @@ namespace WindowsFormsApp1
             if (groups.Count < 2) return groups;
 
             double dx = Median(groups.Skip(1).Select((g, i) => g.x - groups[i].x));
-            int start = groups.IndexOf(groups.OrderByDescending(g => g.balls.Count).First());
+            int start = groups.IndexOf(Fullest(groups));
             List<Column> columns = new List<Column> { groups[start] };
             foreach (int direction in new[] { 1, -1 })
             {
