@@ -498,15 +498,16 @@ namespace AnalyzePhantom
                         {
                             // In this variant, indexright1 and indexright2 collect ends at smaller
                             // x (positive diff), and indexleft1 and indexleft2 collect ends at
-                            // larger x. The second index of a pair is only updated when a diff is
-                            // not a new nearest value. So which end becomes "second" depends on
-                            // the order the columns are scanned.
+                            // larger x. On the right side a new nearest end moves the one it
+                            // replaces to second, so the pair does not depend on the scan order.
                             int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
 
                             if (diff > 0) //right
                             {
                                 if (diff <= minLeft)
                                 {
+                                    maxLeft = minLeft;
+                                    indexright2 = indexright1;
                                     minLeft = diff;
                                     indexright1 = j;
                                 }
@@ -613,6 +614,8 @@ namespace AnalyzePhantom
                         {
                             if (diff <= minLeft)
                             {
+                                maxLeft = minLeft;
+                                indexright2 = indexright1;
                                 minLeft = diff;
                                 indexright1 = j;
                             }
@@ -825,6 +828,8 @@ namespace AnalyzePhantom
                             {
                                 if (diff <= minLeft)
                                 {
+                                    maxLeft = minLeft;
+                                    indexright2 = indexright1;
                                     minLeft = diff;
                                     indexright1 = j;
                                 }
@@ -925,6 +930,8 @@ namespace AnalyzePhantom
                         {
                             if (diff <= minLeft)
                             {
+                                maxLeft = minLeft;
+                                indexright2 = indexright1;
                                 minLeft = diff;
                                 indexright1 = j;
                             }
@@ -1213,6 +1220,8 @@ namespace AnalyzePhantom
                             {
                                 if (diff <= minLeft)
                                 {
+                                    maxLeft = minLeft;
+                                    indexright2 = indexright1;
                                     minLeft = diff;
                                     indexright1 = j;
                                 }
@@ -1386,6 +1395,8 @@ namespace AnalyzePhantom
                         {
                             if (diff <= minLeft)
                             {
+                                maxLeft = minLeft;
+                                indexright2 = indexright1;
                                 minLeft = diff;
                                 indexright1 = k;
                             }
