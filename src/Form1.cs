@@ -106,9 +106,9 @@ namespace AnalyzePhantom
             if (IsMouseDown)
             {
                 LocationX1Y1 = e.Location;
-                // The form repaints on each move; the Paint handler rebuilds mtfRect from the two
-                // drag points.
-                this.Refresh();
+                // The picture box repaints on each move; its Paint handler rebuilds mtfRect from
+                // the two drag points.
+                pictureBox_mtf1.Refresh();
             }
         }
         /// <summary>
@@ -504,7 +504,7 @@ namespace AnalyzePhantom
             if (select == 0)
             {
                 //싱글 슬라이스로 넘어온 경로 이미지 mat으로 변환하여 multiSlice배열에 넣어주기
-                original[original_count] = new Mat(addresult[0], ImreadModes.AnyColor);
+                original[original_count] = new Mat(addresult[0], ImreadModes.Color);
                 // Cut width % 10 columns from the left so the width is a multiple of 10. Example:
                 // a width of 1234 becomes 1230, starting at column 4.
                 OpenCvSharp.Size s = original[original_count].Size();
@@ -591,7 +591,7 @@ namespace AnalyzePhantom
                         {
                             Console.WriteLine(f.FullName);
 
-                            original[original_count] = new Mat(f.FullName, ImreadModes.AnyColor);
+                            original[original_count] = new Mat(f.FullName, ImreadModes.Color);
                             OpenCvSharp.Size s = original[original_count].Size();
                             OpenCvSharp.Rect rect = new OpenCvSharp.Rect(s.Width % 10, 0,
                                         s.Width - (s.Width % 10), s.Height);
@@ -680,6 +680,7 @@ namespace AnalyzePhantom
             mm.findTbBb(eMatrix);
          
 
+            central_ray_radioButton1.Checked = false;
             central_ray_radioButton1.Checked = true;
             check_central_ray_original_checkBox();
 
