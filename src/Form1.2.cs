@@ -489,7 +489,7 @@ namespace AnalyzePhantom
             // The file is named from the second entry of resultPath and written as a JPEG into the
             // Result directory.
             string newName = resultPath[1];
-            bmp.Save(dirPath + "\\" + newName + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            bmp.Save(System.IO.Path.Combine(dirPath, newName + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
         /// <summary>

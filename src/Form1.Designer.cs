@@ -418,7 +418,7 @@ namespace AnalyzePhantom
 
         private String directory_create(String path_name)
         {
-            string result_path = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\" + DateTime.Now.ToString("yyyyMMdd") + "\\" + path_name;
+            string result_path = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop), DateTime.Now.ToString("yyyyMMdd"), path_name);
             DirectoryInfo folderInfo = new DirectoryInfo(result_path);
             if (!folderInfo.Exists)
             {
@@ -448,7 +448,7 @@ namespace AnalyzePhantom
 
 
             if (focal_layer_pictureBox1.Image != null)
-                focal_layer_pictureBox1.Image.Save(result_path + "\\" + img_name + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                focal_layer_pictureBox1.Image.Save(Path.Combine(result_path, img_name + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
         private void panel_focal_result_save_button_Click(object sender, EventArgs e)
@@ -468,7 +468,7 @@ namespace AnalyzePhantom
 
 
             if (focal_layer_pictureBox2.Image != null)
-                focal_layer_pictureBox2.Image.Save(result_path + "\\" + img_name + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                focal_layer_pictureBox2.Image.Save(Path.Combine(result_path, img_name + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
         private void focal_layer_checkBox1_CheckedChanged(object sender, EventArgs e)
