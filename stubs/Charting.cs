@@ -1,6 +1,7 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting (Mono's throws NotImplementedException
 // and no registry serves it): the members Form1 uses. A chart paints each series' points as a line
-// in its area, scaled to the data (and to AxisX Minimum/Maximum when set); nothing more.
+// in its area, scaled to the data (and to AxisX Minimum/Maximum when set), and repaints when points
+// are added or cleared; nothing more.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,8 +16,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class NamedCollection<T> : Collection<T> where T : class
     {
         private readonly Func<T, string> name;
+        internal Action<T> Added;
         internal NamedCollection(Func<T, string> name) { this.name = name; }
         public T this[string key] => this.First(item => name(item) == key);
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            Added?.Invoke(item);
+        }
     }
 
     public class Axis
@@ -37,10 +45,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; }
     }
 
-    public class DataPointCollection : List<PointF>
+    public class DataPointCollection : Collection<PointF>
     {
+        internal Control Owner;
         public void Add(double y) => Add(new PointF(Count, (float)y));
         public void AddXY(double x, double y) => Add(new PointF((float)x, (float)y));
+
+        protected override void InsertItem(int index, PointF item)
+        {
+            base.InsertItem(index, item);
+            Owner?.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Owner?.Invalidate();
+        }
     }
 
     public class Series
@@ -63,6 +84,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             BackColor = Color.White;
             DoubleBuffered = true;
+            Series.Added = s => s.Points.Owner = this;
         }
 
         public void BeginInit() { }
@@ -83,7 +105,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 float spanX = maxX > minX ? maxX - minX : 1, spanY = maxY > minY ? maxY - minY : 1;
                 PointF[] line = s.Points.Select(p => new PointF(area.Left + (p.X - minX) / spanX * area.Width,
                     area.Bottom - (p.Y - minY) / spanY * area.Height)).ToArray();
+                e.Graphics.SetClip(area);
                 e.Graphics.DrawLines(Pens.RoyalBlue, line);
+                e.Graphics.ResetClip();
                 e.Graphics.DrawString(minY.ToString("0.###") + " .. " + maxY.ToString("0.###"), Font, Brushes.Black, 0, 0);
             }
         }
