@@ -15,6 +15,8 @@ namespace AnalyzePhantom
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Title = "분석할 영상 선택";
             dialog.Filter = "영상 파일 (*.jpg;*.jpeg;*.png;*.bmp)|*.jpg;*.jpeg;*.png;*.bmp|DICOM 파일 (*.dcm)|*.dcm";
+            // The blueprint is read from the working folder, so the dialog must not move it.
+            dialog.RestoreDirectory = true;
             if (dialog.ShowDialog() != DialogResult.OK)
             {
                 return new List<string> { "", "", "" };
