@@ -17,17 +17,24 @@ namespace AnalyzePhantom
         [STAThread]
         static void Main()
         {
-            // Under Mono, OpenCV's native library carries a libjpeg of its own while GDI+ uses the
-            // system's, and whichever is loaded first serves both: OpenCV reads every .jpg empty or
-            // GDI+ fails to save one. GDI+ is loaded first, and OpenCV bound to its own symbols.
+            BindNativeLibraries();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+
+        /// <summary>
+        /// Under Mono, OpenCV's native library carries a libjpeg of its own while GDI+ uses the
+        /// system's, and whichever is loaded first serves both: OpenCV reads every .jpg empty or
+        /// GDI+ fails to save one. GDI+ is loaded first, and OpenCV bound to its own symbols.
+        /// </summary>
+        internal static void BindNativeLibraries()
+        {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 new System.Drawing.Bitmap(1, 1).Dispose();
                 dlopen(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libOpenCvSharpExtern.so"), RTLD_NOW | RTLD_DEEPBIND);
             }
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
         }
     }
 }

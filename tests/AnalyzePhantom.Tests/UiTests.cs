@@ -141,6 +141,85 @@ namespace AnalyzePhantom.Tests
             }
         }
 
+        [Fact]
+        public void SlightlyTiltedPictureIsAnalysedToTheResultPage()
+        {
+            PhantomPicture picture = new PhantomPicture();
+            Mat tilted = new Mat();
+            Mat turn = Cv2.GetRotationMatrix2D(new Point2f(picture.Image.Width / 2f, picture.Image.Height / 2f), -0.4, 1);
+            Cv2.WarpAffine(picture.Image, tilted, turn, picture.Image.Size());
+            picture.Image = tilted;
+            string path = picture.Save("tilted.png");
+            using (Form1 form = ShownForm1())
+            {
+                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "tilted.png", ".png" });
+                Assert.Contains("tilted.png", Get<Label>(form, "info_label5").Text);
+            }
+        }
+
+        [Fact]
+        public void GreyPictureIsAnalysedInColour()
+        {
+            PhantomPicture picture = new PhantomPicture();
+            Cv2.CvtColor(picture.Image, picture.Image, ColorConversionCodes.BGR2GRAY);
+            string path = picture.Save("grey.png");
+            using (Form1 form = ShownForm1())
+            {
+                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "grey.png", ".png" });
+                Assert.Equal(3, form.analyzingObject.Channels());
+                Assert.Contains("grey.png", Get<Label>(form, "info_label5").Text);
+            }
+        }
+
+        [Fact]
+        public void DragOnTheMtfPictureShowsThatPartInTheZoomBox()
+        {
+            string path = new PhantomPicture().Save("drag.png");
+            using (Form1 form = ShownForm1())
+            {
+                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "drag.png", ".png" });
+                Click(form, "btn_menu2");
+                Application.DoEvents();
+                PictureBox box = Get<PictureBox>(form, "pictureBox_mtf1");
+                int x = box.Width / 2, y = box.Height / 2;
+                foreach (var (handler, dx) in new[] { ("MouseDown", 0), ("MouseMove", 20), ("MouseMove", 40), ("MouseUp", 40) })
+                    PhantomPicture.Call(form, "pictureBox_mtf1_" + handler, box, new MouseEventArgs(MouseButtons.Left, 1, x + dx, y + dx, 0));
+
+                System.Drawing.Image zoomed = Get<PictureBox>(form, "pictureBox_mtf2").Image;
+                Assert.NotNull(zoomed);
+                double scale = (double)box.Image.Width / box.Width;
+                Assert.InRange(zoomed.Width, 40 * scale - 2, 40 * scale * 1.5);
+            }
+        }
+
+        [Fact]
+        public void ImageLayerSaveWritesIntoTheDatedFolder()
+        {
+            string desktop = Path.Combine(Path.GetTempPath(), "desktop");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            string path = new PhantomPicture().Save("saved.png");
+            using (Form1 form = ShownForm1())
+            {
+                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "saved.png", ".png" });
+                PhantomPicture.Call(form, "panel_focal_original_save_button_Click", form, EventArgs.Empty);
+            }
+            Assert.True(File.Exists(Path.Combine(desktop, DateTime.Now.ToString("yyyyMMdd"), "imageLayer", "saved.png.jpg")));
+        }
+
+        [Fact]
+        public void SecondPictureRedrawsTheCentralRays()
+        {
+            string first = new PhantomPicture().Save("first.png");
+            string second = new PhantomPicture(new[] { (5, 5), (12, 30) }, 80, 60).Save("second.png");
+            using (Form1 form = ShownForm1())
+            {
+                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { first, "first.png", ".png" });
+                System.Drawing.Image before = Get<PictureBox>(form, "pictureBox_centralray2").Image;
+                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { second, "second.png", ".png" });
+                Assert.NotSame(before, Get<PictureBox>(form, "pictureBox_centralray2").Image);
+            }
+        }
+
         /// <summary>A grey 12-bit DICOM file, explicit VR little endian, with a horizontal ramp.</summary>
         private static void WriteDicom(string path, int rows, int cols)
         {
