@@ -89,7 +89,7 @@ namespace AnalyzePhantom.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "mtf_phantom.png", ".png" });
+                PhantomPicture.Analyse(form, path);
 
                 foreach (string ball in new[] { "incisor", "premolar", "molar" })
                     foreach (string level in new[] { "50l", "20l", "10l" })

@@ -52,6 +52,10 @@ namespace AnalyzePhantom.Tests
         /// <summary>The program reads its blueprint from the working folder, as when started from its output folder.</summary>
         public static void UseOutputFolder() => Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
+        /// <summary>Analyses the picture at path as the preview's "분석" hands it to Form1.</summary>
+        public static void Analyse(object form, string path) =>
+            Call(form, "analyzePreprocessing", 0, new List<string> { path, System.IO.Path.GetFileName(path), System.IO.Path.GetExtension(path) });
+
         public static object Get(object target, string name) =>
             target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
 

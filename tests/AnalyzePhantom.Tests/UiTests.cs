@@ -130,11 +130,10 @@ namespace AnalyzePhantom.Tests
             string path = new PhantomPicture().Save("velocity.png");
             using (Form1 form = ShownForm1())
             {
-                List<string> file = new List<string> { path, "velocity.png", ".png" };
                 DataPointCollection points = Get<Chart>(form, "chart_velocity1").Series["Series1"].Points;
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, file);
+                PhantomPicture.Analyse(form, path);
                 int count = points.Count;
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, file);
+                PhantomPicture.Analyse(form, path);
 
                 Assert.True(count > 20);
                 Assert.Equal(count, points.Count);
@@ -152,7 +151,7 @@ namespace AnalyzePhantom.Tests
             string path = picture.Save("tilted.png");
             using (Form1 form = ShownForm1())
             {
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "tilted.png", ".png" });
+                PhantomPicture.Analyse(form, path);
                 Assert.Contains("tilted.png", Get<Label>(form, "info_label5").Text);
             }
         }
@@ -165,7 +164,7 @@ namespace AnalyzePhantom.Tests
             string path = picture.Save("grey.png");
             using (Form1 form = ShownForm1())
             {
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "grey.png", ".png" });
+                PhantomPicture.Analyse(form, path);
                 Assert.Equal(3, form.analyzingObject.Channels());
                 Assert.Contains("grey.png", Get<Label>(form, "info_label5").Text);
             }
@@ -177,7 +176,7 @@ namespace AnalyzePhantom.Tests
             string path = new PhantomPicture().Save("drag.png");
             using (Form1 form = ShownForm1())
             {
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "drag.png", ".png" });
+                PhantomPicture.Analyse(form, path);
                 Click(form, "btn_menu2");
                 Application.DoEvents();
                 PictureBox box = Get<PictureBox>(form, "pictureBox_mtf1");
@@ -200,7 +199,7 @@ namespace AnalyzePhantom.Tests
             string path = new PhantomPicture().Save("saved.png");
             using (Form1 form = ShownForm1())
             {
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { path, "saved.png", ".png" });
+                PhantomPicture.Analyse(form, path);
                 PhantomPicture.Call(form, "panel_focal_original_save_button_Click", form, EventArgs.Empty);
             }
             Assert.True(File.Exists(Path.Combine(desktop, DateTime.Now.ToString("yyyyMMdd"), "imageLayer", "saved.png.jpg")));
@@ -213,9 +212,9 @@ namespace AnalyzePhantom.Tests
             string second = new PhantomPicture(new[] { (5, 5), (12, 30) }, 80, 60).Save("second.png");
             using (Form1 form = ShownForm1())
             {
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { first, "first.png", ".png" });
+                PhantomPicture.Analyse(form, first);
                 System.Drawing.Image before = Get<PictureBox>(form, "pictureBox_centralray2").Image;
-                PhantomPicture.Call(form, "analyzePreprocessing", 0, new List<string> { second, "second.png", ".png" });
+                PhantomPicture.Analyse(form, second);
                 Assert.NotSame(before, Get<PictureBox>(form, "pictureBox_centralray2").Image);
             }
         }
