@@ -36,14 +36,14 @@ namespace AnalyzePhantom
         }
 
         /// <summary>
-        /// Balls are bright on a darker background: the picture is split at Otsu's threshold and
-        /// every blob of at least 3 x 3 pixels is kept with the centre and size of its outline.
+        /// Balls are bright on a darker background: the picture (in colour, as Form1 reads it) is split
+        /// at Otsu's threshold and every blob of at least 3 x 3 pixels is kept with the centre and size
+        /// of its outline.
         /// </summary>
         private void findCircles(Mat image)
         {
             Mat gray = new Mat();
-            if (image.Channels() == 1) image.CopyTo(gray);
-            else Cv2.CvtColor(image, gray, image.Channels() == 4 ? ColorConversionCodes.BGRA2GRAY : ColorConversionCodes.BGR2GRAY);
+            Cv2.CvtColor(image, gray, ColorConversionCodes.BGR2GRAY);
             Mat binary = new Mat();
             Cv2.Threshold(gray, binary, 0, 255, ThresholdTypes.Binary | ThresholdTypes.Otsu);
             Cv2.FindContours(binary, out Point[][] contours, out HierarchyIndex[] hierarchy,
