@@ -3,7 +3,6 @@
 // in its area, scaled to the data (and to AxisX Minimum/Maximum when set), and repaints when points
 // are added or cleared; nothing more.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
