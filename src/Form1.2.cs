@@ -301,13 +301,14 @@ namespace AnalyzePhantom
         private void drawOnDebugOriginal()
         {
 
+            if (matrixForAuto == null) { return; }
             if (!debug_radioButton6.Checked) return;
 
             Mat newImage = analyzingObject.Clone();
             Mat matrixImage = phantomOriginal.Clone();
 
-            // Assumes the selected cell holds a ball. The click handler only ever selects a
-            // non-null cell, or 0,0 when none exist.
+            // The selected cell may hold no ball: the default 11,18 before any click, or 0,0 when
+            // none exist. Ball alone then draws nothing.
             Ellipse center = matrixForAuto[debugSelectedBallrow, debugSelectedBallcol];
             OpenCvSharp.Point matCenter = mm.Matrix[debugSelectedBallrow, debugSelectedBallcol].MyPosition;
             Scalar[] sc = {
@@ -316,7 +317,7 @@ namespace AnalyzePhantom
             };
             
             //자신
-            if (debug_checkBox1.Checked)
+            if (debug_checkBox1.Checked && center != null)
             {
                 //원본 
                 Cv2.Ellipse(newImage, (OpenCvSharp.Point)center.c, new OpenCvSharp.Size(center.w * 0.5, center.h * 0.5), 0, 0, 360, Scalar.Red, 3, LineTypes.Link8);

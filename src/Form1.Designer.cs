@@ -702,7 +702,9 @@ namespace AnalyzePhantom
             if (radioButton_ball5.Checked == true)
             {
                 Ellipse ball = smForAuto.eMatrix[mtfSelectedBallrow, mtfSelectedBallcol];
-                selectMTFball(ball);
+                // The default cell 11,18, or one chosen in an earlier picture, may hold no ball.
+                if (ball != null)
+                    selectMTFball(ball);
             }
         }
 

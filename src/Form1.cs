@@ -282,12 +282,13 @@ namespace AnalyzePhantom
             if (matrixForAuto == null) return;
             if (e.KeyCode == Keys.Return)
             {
-                if (Convert.ToDouble(textBox_pixel_size.Text) == mtfm.getPixelSize())
+                // An empty or unreadable box reads as 0, which is replaced below.
+                double.TryParse(textBox_pixel_size.Text, out double pixel_size);
+                if (pixel_size == mtfm.getPixelSize())
                 {
                     return;
                 }
 
-                double pixel_size = Convert.ToDouble(textBox_pixel_size.Text);
                 // Values outside (0, 2] are replaced with 0.15, and the box is updated to show it.
                 if (pixel_size <= 0 || pixel_size > 2)
                 {
@@ -604,6 +605,8 @@ namespace AnalyzePhantom
 
                         }
                     }
+                    // A folder without .jpg slices leaves nothing to analyse.
+                    if (original_count == oldest_count) return;
                     // Ball detection runs on the last slice and the per-slice pass runs on the
                     // rest. Results for earlier slices come from cvm_slice, and the last one comes
                     // from cvm_auto.
@@ -870,10 +873,12 @@ namespace AnalyzePhantom
         }
         /// <summary>
         /// The two lists are kept on the same index; each handler sets the other one's selection.
+        /// Clearing the lists leaves no selection (-1), and then nothing is shown.
         /// </summary>
         private void panel_focal_original_listBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             int select = panel_focal_original_listBox.SelectedIndex;
+            if (select == -1) return;
             panel_focal_result_listBox.SelectedIndex = select;
             focal_layer_pictureBox1.Image = BitmapConverter.ToBitmap(original[select]);
         }
@@ -881,6 +886,7 @@ namespace AnalyzePhantom
         private void panel_focal_result_listBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             int select = panel_focal_result_listBox.SelectedIndex;
+            if (select == -1) return;
             panel_focal_original_listBox.SelectedIndex = select;
             focal_layer_pictureBox2.Image = BitmapConverter.ToBitmap(analyzeResult[select]);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -216,6 +217,69 @@ namespace AnalyzePhantom.Tests
                 System.Drawing.Image before = Get<PictureBox>(form, "pictureBox_centralray2").Image;
                 PhantomPicture.Analyse(form, second);
                 Assert.NotSame(before, Get<PictureBox>(form, "pictureBox_centralray2").Image);
+            }
+        }
+
+        [Fact]
+        public void EmptyBallSelectionDrawsNothingForIt()
+        {
+            using (Form1 before = ShownForm1())
+            {
+                Get<RadioButton>(before, "debug_radioButton6").Checked = true;
+                Get<CheckBox>(before, "debug_checkBox1").Checked = true;
+            }
+            // The default selected cell 11,18 holds no ball in this picture.
+            string path = new PhantomPicture(new[] { (11, 18) }).Save("no1118.png");
+            using (Form1 form = ShownForm1())
+            {
+                PhantomPicture.Analyse(form, path);
+                Get<CheckBox>(form, "debug_checkBox1").Checked = true;
+                Get<RadioButton>(form, "debug_radioButton6").Checked = true;
+                Assert.NotNull(Get<PictureBox>(form, "debug_pictureBox1").Image);
+
+                System.Drawing.Image shown = Get<PictureBox>(form, "pictureBox_mtf1").Image;
+                Get<RadioButton>(form, "radioButton_ball5").Checked = true;
+                Assert.Same(shown, Get<PictureBox>(form, "pictureBox_mtf1").Image);
+            }
+        }
+
+        [Fact]
+        public void EmptyPixelSizeIsReplacedByTheDefault()
+        {
+            string path = new PhantomPicture().Save("pixel.png");
+            using (Form1 form = ShownForm1())
+            {
+                PhantomPicture.Analyse(form, path);
+                TextBox box = Get<TextBox>(form, "textBox_pixel_size");
+                box.Text = "";
+                PhantomPicture.Call(form, "textBox_pixel_size_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Assert.Equal("0.15", box.Text);
+            }
+        }
+
+        [Fact]
+        public void FolderWithoutSlicesIsNotAnalysed()
+        {
+            string desktop = Path.Combine(Path.GetTempPath(), "desktop");
+            Directory.CreateDirectory(desktop);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            using (Form1 form = ShownForm1())
+            {
+                // The folder dialog opens on the desktop, which holds no .jpg: choose it and press OK.
+                Timer choose = new Timer { Interval = 200 };
+                choose.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Browse For Folder");
+                    if (dialog == null) return;
+                    choose.Stop();
+                    TreeView tree = dialog.Controls.OfType<TreeView>().First();
+                    tree.SelectedNode = tree.Nodes[0];
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                choose.Start();
+                PhantomPicture.Call(form, "decideAnalyzeType", 1);
+                Assert.Null(form.matrixForAuto);
+                Assert.Empty(Get<ListBox>(form, "panel_focal_original_listBox").Items);
             }
         }
 
