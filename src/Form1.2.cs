@@ -482,15 +482,17 @@ namespace AnalyzePhantom
             Bitmap bmp = new Bitmap(frmsize.Width, frmsize.Height);
             Graphics g = Graphics.FromImage(bmp);
             g.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, frmsize);
+            g.Dispose();
 
 
             // Nothing is saved until an image has been analysed.
-            if (analyzingObject == null) { return; }
+            if (analyzingObject == null) { bmp.Dispose(); return; }
             string dirPath = directory_create("Result");
             // The file is named from the second entry of resultPath and written as a JPEG into the
             // Result directory.
             string newName = resultPath[1];
             bmp.Save(System.IO.Path.Combine(dirPath, newName + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            bmp.Dispose();
         }
 
         /// <summary>

@@ -549,7 +549,9 @@ namespace AnalyzePhantom
                 }
             }
 
+            System.Drawing.Image old = focal_layer_pictureBox1.Image;
             focal_layer_pictureBox1.Image = originalDraw.ToBitmap();
+            old?.Dispose();
         }
 
         private void focal_layer_checkBox3_CheckedChanged(object sender, EventArgs e)
@@ -610,7 +612,9 @@ namespace AnalyzePhantom
                     }
                 }
             }
+            System.Drawing.Image old = focal_layer_pictureBox2.Image;
             focal_layer_pictureBox2.Image = blueprintDraw.ToBitmap();
+            old?.Dispose();
         }
 
         private void decideChartType(int chartType)
@@ -656,7 +660,10 @@ namespace AnalyzePhantom
 
             Mat mtfCopy = analyzingObject.Clone();
             Cv2.Ellipse(mtfCopy, (OpenCvSharp.Point)ball.c, new OpenCvSharp.Size(ball.w * 0.5, ball.h * 0.5), 0, 0, 360, Scalar.Red, 3);
+            System.Drawing.Image old = pictureBox_mtf1.Image;
             pictureBox_mtf1.Image = mtfCopy.ToBitmap();
+            old?.Dispose();
+            mtfCopy.Dispose();
             drawMTFChart();
         }
 

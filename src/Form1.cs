@@ -128,8 +128,10 @@ namespace AnalyzePhantom
                     Rectangle r = this.mtfRect;
 
                     Bitmap cs_bitmap = new Bitmap(this.pictureBox_mtf1.Image, pictureBox_mtf1.Width, pictureBox_mtf1.Height);
-                    Graphics ng = Graphics.FromImage(new Bitmap(r.Width, r.Height));
+                    Bitmap blank = new Bitmap(r.Width, r.Height);
+                    Graphics ng = Graphics.FromImage(blank);
                     ng.DrawImage(cs_bitmap, 0, 0);
+                    ng.Dispose(); blank.Dispose(); cs_bitmap.Dispose();
                     int picture_width = pictureBox_mtf1.Image.Width;
                     int picture_height = pictureBox_mtf1.Image.Height;
                     int resize_width = 0, resize_height = 0;
@@ -450,7 +452,7 @@ namespace AnalyzePhantom
                 else
                 {
                     int j = i + 2;
-                    for (; j < 37; j++)
+                    for (; j < 38; j++)
                     {
                         if (eMatrix[10, j] != null)
                         {
