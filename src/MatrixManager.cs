@@ -234,8 +234,7 @@ namespace AnalyzePhantom
 
         /// <summary>
         /// Links each cell to the nearest real-marker cell above it in the same column, searching
-        /// toward row 0. The loop stops while k is still above 0. Whenever k ends at 0, right is
-        /// set to null, and row 0 itself is never assigned as a right neighbour. Row 0 is also
+        /// up to and including row 0. When no such cell exists, right is null. Row 0 itself is
         /// never given a right value here.
         /// </summary>
         public void findRight()
@@ -247,7 +246,7 @@ namespace AnalyzePhantom
                 for (j = 0; j < Matrix.GetLength(1); j++)
                 {
                     k = i - 1;
-                    while (k > 0)
+                    while (k >= 0)
                     {
                         if (Matrix[k, j].MyPosition.X != 4)
                         {
@@ -256,7 +255,7 @@ namespace AnalyzePhantom
                         }
                         k--;
                     }
-                    if (k == 0)
+                    if (k == -1)
                     {
                         Matrix[i, j].right = null;
                     }
@@ -498,7 +497,7 @@ namespace AnalyzePhantom
                         {
                             // In this variant, indexright1 and indexright2 collect ends at smaller
                             // x (positive diff), and indexleft1 and indexleft2 collect ends at
-                            // larger x. On the right side a new nearest end moves the one it
+                            // larger x. On either side a new nearest end moves the one it
                             // replaces to second, so the pair does not depend on the scan order.
                             int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
 
@@ -521,6 +520,8 @@ namespace AnalyzePhantom
                             {
                                 if (diff >= maxRight)
                                 {
+                                    minRight = maxRight;
+                                    indexleft2 = indexleft1;
                                     maxRight = diff;
                                     indexleft1 = j;
                                 }
@@ -629,6 +630,8 @@ namespace AnalyzePhantom
                         {
                             if (diff >= maxRight)
                             {
+                                minRight1 = maxRight;
+                                indexleft2 = indexleft1;
                                 maxRight = diff;
                                 indexleft1 = j;
                             }
@@ -843,6 +846,8 @@ namespace AnalyzePhantom
                             {
                                 if (diff >= maxRight)
                                 {
+                                    minRight = maxRight;
+                                    indexleft2 = indexleft1;
                                     maxRight = diff;
                                     indexleft1 = j;
                                 }
@@ -945,6 +950,8 @@ namespace AnalyzePhantom
                         {
                             if (diff >= maxRight)
                             {
+                                minRight = maxRight;
+                                indexleft2 = indexleft1;
                                 maxRight = diff;
                                 indexleft1 = j;
                             }
@@ -1015,8 +1022,8 @@ namespace AnalyzePhantom
         /// <summary>
         /// Extends each two-sided central ray 1000 px from its start, records the ray in lineValue,
         /// and stores its midpoint in cpoints. Exact-x matches are drawn as short segments and are
-        /// not recorded. Several conditions inside use return rather than continue, and these stop
-        /// processing of all the remaining columns.
+        /// not recorded. The vertical-ray and left-half conditions inside use return rather than
+        /// continue, and these stop processing of all the remaining columns.
         /// </summary>
         public Mat drawCentralRayLongBlueprint(Mat blueprint, Ellipse[,] eMatrix)
         {
@@ -1101,9 +1108,9 @@ namespace AnalyzePhantom
                         double slope = 3;
                         Point temp = new Point(4, 4);
 
-                        // The (4, 4) sentinel means a reference place with no marker. Hitting it
-                        // returns, so no later column is processed.
-                        if (pointS1.X == 4 || pointE1.X == 4) { return blueprint; }
+                        // The (4, 4) sentinel means a reference place with no marker. Only this
+                        // column is skipped.
+                        if (pointS1.X == 4 || pointE1.X == 4) { continue; }
 
                         // A vertical ray would make the slope division infinite. This case returns
                         // before anything is drawn or recorded.
@@ -1235,6 +1242,8 @@ namespace AnalyzePhantom
                             {
                                 if (diff >= maxRight)
                                 {
+                                    minRight = maxRight;
+                                    indexleft2 = indexleft1;
                                     maxRight = diff;
                                     indexleft1 = j;
                                 }
@@ -1410,6 +1419,8 @@ namespace AnalyzePhantom
                         {
                             if (diff >= maxRight)
                             {
+                                minRight1 = maxRight;
+                                indexleft2 = indexleft1;
                                 maxRight = diff;
                                 indexleft1 = k;
                             }
@@ -1609,17 +1620,17 @@ namespace AnalyzePhantom
         }
 
         /// <summary>
-        /// Fills the quadrilateral formed by four grid cells on bluePrint. It applies 2*v + 6 to
-        /// positions that init has already scaled once.
+        /// Fills the quadrilateral formed by four grid cells on bluePrint, at the positions init
+        /// has already scaled.
         /// </summary>
         public void drawRegion(int indexlow1, int indexcol1, int indexlow2, int indexcol2, int indexlow3, int indexcol3, int indexlow4, int indexcol4)
         {
             List<List<OpenCvSharp.Point>> list = new List<List<OpenCvSharp.Point>>();
             List<OpenCvSharp.Point> li = new List<OpenCvSharp.Point>();
-            li.Add(new Point(Matrix[indexlow1, indexcol1].MyPosition.X * 2 + 6, Matrix[indexlow1, indexcol1].MyPosition.Y * 2 + 6));
-            li.Add(new Point(Matrix[indexlow2, indexcol2].MyPosition.X * 2 + 6, Matrix[indexlow2, indexcol2].MyPosition.Y * 2 + 6));
-            li.Add(new Point(Matrix[indexlow3, indexcol3].MyPosition.X * 2 + 6, Matrix[indexlow3, indexcol3].MyPosition.Y * 2 + 6));
-            li.Add(new Point(Matrix[indexlow4, indexcol4].MyPosition.X * 2 + 6, Matrix[indexlow4, indexcol4].MyPosition.Y * 2 + 6));
+            li.Add(new Point(Matrix[indexlow1, indexcol1].MyPosition.X, Matrix[indexlow1, indexcol1].MyPosition.Y));
+            li.Add(new Point(Matrix[indexlow2, indexcol2].MyPosition.X, Matrix[indexlow2, indexcol2].MyPosition.Y));
+            li.Add(new Point(Matrix[indexlow3, indexcol3].MyPosition.X, Matrix[indexlow3, indexcol3].MyPosition.Y));
+            li.Add(new Point(Matrix[indexlow4, indexcol4].MyPosition.X, Matrix[indexlow4, indexcol4].MyPosition.Y));
 
             list.Add(li);
 

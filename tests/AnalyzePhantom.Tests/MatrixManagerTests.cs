@@ -21,9 +21,11 @@ namespace AnalyzePhantom.Tests
             Assert.True(mm.Matrix[1, 1].Perceived);
         }
 
-        private static (double slope, double b) Ray(MatrixManager mm, int r1, int c1, int r2, int c2)
+        private static (double slope, double b) Ray(MatrixManager mm, int r1, int c1, int r2, int c2) =>
+            Ray(mm.Matrix[r1, c1].MyPosition, mm.Matrix[r2, c2].MyPosition);
+
+        private static (double slope, double b) Ray(Point s, Point e)
         {
-            Point s = mm.Matrix[r1, c1].MyPosition, e = mm.Matrix[r2, c2].MyPosition;
             double slope = (double)(s.Y - e.Y) / (s.X - e.X);
             return (slope, s.Y - slope * s.X);
         }
@@ -77,6 +79,68 @@ namespace AnalyzePhantom.Tests
             var e0 = Ray(mm, 6, 0, 15, 2);
             var e1 = Ray(mm, 6, 1, 15, 5);
             Assert.Equal(new List<Point> { Cross(r0, r2), Cross(r2, r3), Cross(r3, r4), Cross(r4, r5), Cross(e0, e1) }, mm.rotCenter);
+        }
+
+        [Fact]
+        public void OneSidedStartsExtrapolateFromTheTwoNearestEnds()
+        {
+            // Every start (row 0, x 100 to 120, and the extraTop start at x 50) lies left of every
+            // end, and the ends are scanned farthest first: x 1000 (column 0), 500, 400, 300.
+            Ellipse[,] m = new Ellipse[23, 38];
+            int[] ends = { 0, 0, 500, 400, 300 };
+            for (int c = 2; c <= 4; c++)
+            {
+                m[0, c] = new Ellipse(80 + 10 * c, 10, 10, 10);
+                m[15, c] = new Ellipse(ends[c], 300, 10, 10);
+            }
+            m[5, 0] = new Ellipse(1000, 100, 10, 10);
+            m[10, 0] = new Ellipse(1000, 200, 10, 10);
+            m[6, 0] = new Ellipse(50, 120, 10, 10);
+            MatrixManager mm = new MatrixManager();
+
+            // The two nearest ends (x 300 and 400) lie on one line, which reaches each start's x.
+            Mat picture = mm.drawCentralRayOnOriginal2(new Mat(400, 1100, MatType.CV_8UC3, Scalar.Black), m);
+            foreach (int x in new[] { 50, 100, 110, 120 })
+                Assert.Equal(new Vec3b(0, 0, 255), picture.At<Vec3b>(250, x));
+
+            Mat blueprint = new Mat(740, 950, MatType.CV_8UC3, Scalar.White);
+            mm.drawCentralRayShortBlueprint2(blueprint, m);
+            mm.drawCentralRayLongBlueprint2(blueprint, m);
+            // Column 2's start is twice the ends' distance beyond the nearest end.
+            Point near = mm.Matrix[15, 4].MyPosition, second = mm.Matrix[15, 3].MyPosition;
+            Point end = new Point(near.X - 2 * (second.X - near.X), near.Y - 2 * (second.Y - near.Y));
+            Assert.Equal(3, mm.rotCenter.Count);
+            Assert.Equal(Cross(Ray(mm, 5, 0, 10, 0), Ray(mm.Matrix[0, 2].MyPosition, end)), mm.rotCenter[0]);
+        }
+
+        [Fact]
+        public void ExtendedRaysSkipOnlyAStartOnAnEmptyPlace()
+        {
+            // Column 23's balls lie on empty reference places (rows 17 and 18); columns 29 and 33
+            // come after it with ends on both sides.
+            Ellipse[,] m = new Ellipse[23, 38];
+            m[17, 23] = new Ellipse(300, 10, 10, 10); m[18, 23] = new Ellipse(305, 300, 10, 10);
+            m[0, 29] = new Ellipse(450, 10, 10, 10); m[10, 29] = new Ellipse(400, 300, 10, 10);
+            m[0, 31] = new Ellipse(50, 10, 10, 10); m[10, 31] = new Ellipse(100, 300, 10, 10);
+            m[0, 33] = new Ellipse(500, 10, 10, 10); m[10, 33] = new Ellipse(600, 300, 10, 10);
+            MatrixManager mm = new MatrixManager();
+
+            mm.drawCentralRayLongBlueprint(new Mat(740, 950, MatType.CV_8UC3, Scalar.White), m);
+
+            Assert.Equal(2, mm.lineValue.Count);
+        }
+
+        [Fact]
+        public void ReferenceGridLinksAndRegionsUseTheScaledPositions()
+        {
+            MatrixManager mm = new MatrixManager();
+            Assert.Same(mm.Matrix[0, 7], mm.Matrix[1, 7].right);
+
+            Mat blueprint = new Mat(740, 950, MatType.CV_8UC3, Scalar.White);
+            mm.setMat(blueprint);
+            mm.drawRegion(0, 0, 0, 4, 4, 4, 4, 0);
+            Point a = mm.Matrix[0, 0].MyPosition, b = mm.Matrix[4, 4].MyPosition;
+            Assert.Equal(new Vec3b(0, 0, 255), blueprint.At<Vec3b>((a.Y + b.Y) / 2, (a.X + b.X) / 2));
         }
     }
 }
