@@ -429,7 +429,8 @@ namespace AnalyzePhantom
 
         private void panel_focal_original_save_button_Click(object sender, EventArgs e)
         {
-            if (analyzingObject == null)
+            // Nothing is saved before an analysis, or once the lists are cleared (Reset).
+            if (analyzingObject == null || panel_focal_original_listBox.SelectedItem == null)
             {
                 return;
             }
@@ -453,7 +454,8 @@ namespace AnalyzePhantom
 
         private void panel_focal_result_save_button_Click(object sender, EventArgs e)
         {
-            if (analyzingObject == null)
+            // Nothing is saved before an analysis, or once the lists are cleared (Reset).
+            if (analyzingObject == null || panel_focal_result_listBox.SelectedItem == null)
             {
                 return;
             }

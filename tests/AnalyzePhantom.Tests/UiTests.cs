@@ -202,6 +202,10 @@ namespace AnalyzePhantom.Tests
             {
                 PhantomPicture.Analyse(form, path);
                 PhantomPicture.Call(form, "panel_focal_original_save_button_Click", form, EventArgs.Empty);
+                // After Reset the lists are empty and there is nothing to save.
+                PhantomPicture.Call(form, "panel_focal_reset_Click", form, EventArgs.Empty);
+                PhantomPicture.Call(form, "panel_focal_original_save_button_Click", form, EventArgs.Empty);
+                PhantomPicture.Call(form, "panel_focal_result_save_button_Click", form, EventArgs.Empty);
             }
             Assert.True(File.Exists(Path.Combine(desktop, DateTime.Now.ToString("yyyyMMdd"), "imageLayer", "saved.png.jpg")));
         }
