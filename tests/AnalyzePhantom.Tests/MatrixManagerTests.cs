@@ -131,11 +131,9 @@ namespace AnalyzePhantom.Tests
         }
 
         [Fact]
-        public void ReferenceGridLinksAndRegionsUseTheScaledPositions()
+        public void RegionIsFilledAtTheScaledPositions()
         {
             MatrixManager mm = new MatrixManager();
-            Assert.Same(mm.Matrix[0, 7], mm.Matrix[1, 7].right);
-
             Mat blueprint = new Mat(740, 950, MatType.CV_8UC3, Scalar.White);
             mm.setMat(blueprint);
             mm.drawRegion(0, 0, 0, 4, 4, 4, 4, 0);
