@@ -282,10 +282,10 @@ namespace AnalyzePhantom
         /// Draws a line between two reference markers on the given image. It draws nothing when
         /// either end is the (4, 4) empty sentinel.
         /// </summary>
-        public void drawFocalLineInBluePrint(ref Mat img, int indexlow1, int indexcol1, int indexlow2, int indexcol2)
+        public void drawFocalLineInBluePrint(ref Mat img, int indexrow1, int indexcol1, int indexrow2, int indexcol2)
         {
-            OpenCvSharp.Point startP = new OpenCvSharp.Point(Matrix[indexlow1, indexcol1].MyPosition.X, Matrix[indexlow1, indexcol1].MyPosition.Y);
-            OpenCvSharp.Point endP = new OpenCvSharp.Point(Matrix[indexlow2, indexcol2].MyPosition.X, Matrix[indexlow2, indexcol2].MyPosition.Y);
+            OpenCvSharp.Point startP = new OpenCvSharp.Point(Matrix[indexrow1, indexcol1].MyPosition.X, Matrix[indexrow1, indexcol1].MyPosition.Y);
+            OpenCvSharp.Point endP = new OpenCvSharp.Point(Matrix[indexrow2, indexcol2].MyPosition.X, Matrix[indexrow2, indexcol2].MyPosition.Y);
 
             if(startP.X == 4 || endP.X == 4)
             {
@@ -301,20 +301,15 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawTopCircleOnOriginal(Mat orig, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            // findTopBottom's first out parameter is named top, and it receives the first non-null
-            // row from the top. So the local array named bottom here holds the lowest row index of
-            // each column, and the local top holds the highest.
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
-                    Ellipse ep = eMatrix[bottom[i], i];
+                    Ellipse ep = eMatrix[top[i], i];
                     // Cv2.Ellipse takes half-axes, so the detected width and height are halved.
                     // Integer division truncates odd sizes, for example w = 7 gives 3.
                     Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w * 1 / 2, ep.h * 1 / 2), 0, 0, 360, Scalar.Black, 5);
@@ -331,20 +326,17 @@ namespace AnalyzePhantom
         }
 
         /// <summary>
-        /// Outlines the detections at the opposite end of each column in blue. Because the out
-        /// arguments are swapped, the local top holds the highest row index of each column.
+        /// Outlines the detections at the other end of each column, its highest row, in blue.
         /// </summary>
         public Mat drawBottomCircleOnOriginal(Mat orig, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                if (top[i] != -1)
+                if (bottom[i] != -1)
                 {
-                    Ellipse ep = eMatrix[top[i], i];
+                    Ellipse ep = eMatrix[bottom[i], i];
                     Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w * 1 / 2, ep.h * 1 / 2), 0, 0, 360, Scalar.Blue, 5);
                 }
             }
@@ -361,49 +353,47 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawCentralRayOnOriginal(Mat orig, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                double maxRight = double.MinValue;
-                double minLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexright1 = -1;
                 int indexmid = -1;
 
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
 
                     for (int j = 0; j < MAX_COL; j++)
                     {
-                        if (top[j] != -1)
+                        if (bottom[j] != -1)
                         {
                             // A positive diff means the end detection lies at smaller x than the
                             // start. The smallest positive diff gives the nearest end on that
                             // side, and the largest negative diff gives the nearest end on the
                             // other side.
-                            int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
+                            int diff = eMatrix[top[i], i].x - eMatrix[bottom[j], j].x;
 
                             if (diff > 0) //right
                             {
-                                if (diff < minLeft)
+                                if (diff < minRight)
                                 {
-                                    minLeft = diff;
-                                    indexleft1 = j;
+                                    minRight = diff;
+                                    indexright1 = j;
                                 }
                             }
                             else if (diff < 0) //left
                             {
-                                if (diff > maxRight)
+                                if (diff > maxLeft)
                                 {
-                                    maxRight = diff;
-                                    indexright1 = j;
+                                    maxLeft = diff;
+                                    indexleft1 = j;
                                 }
                             }
                             else
@@ -419,8 +409,8 @@ namespace AnalyzePhantom
 
                     if (indexmid != -1)
                     {
-                        Point pointS1 = new Point(eMatrix[bottom[i], i].c.X, eMatrix[bottom[i], i].c.Y);
-                        Point pointE1 = new Point(eMatrix[top[indexmid], indexmid].c.X, eMatrix[top[indexmid], indexmid].c.Y);
+                        Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
+                        Point pointE1 = new Point(eMatrix[bottom[indexmid], indexmid].c.X, eMatrix[bottom[indexmid], indexmid].c.Y);
 
                         Cv2.Line(orig, pointS1, pointE1, Scalar.Red, 3);
                     }
@@ -428,22 +418,22 @@ namespace AnalyzePhantom
                     {
                         // Only the two-sided case draws a line. A start with ends on one side only
                         // is skipped.
-                        if (indexleft1 != -1 || indexright1 != -1)
+                        if (indexright1 != -1 || indexleft1 != -1)
                         {
-                            if(indexleft1 != -1 && indexright1 != -1)
+                            if(indexright1 != -1 && indexleft1 != -1)
                             {
                                 // ratio is the start's x position between the two neighbouring
-                                // ends. For example, with start x = 100, the end at smaller x at
-                                // 90 and the end at larger x at 110: ratio = (100 - 90) / (110 -
-                                // 90) = 0.5.
-                                double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[top[indexright1], indexright1].x));
-                                Point pointS1 = new Point(eMatrix[bottom[i], i].c.X, eMatrix[bottom[i], i].c.Y);
-                                Point pointE1 = new Point(eMatrix[top[indexleft1], indexleft1].c.X, eMatrix[top[indexleft1], indexleft1].c.Y);
-                                Point dummyP = new Point(eMatrix[top[indexright1], indexright1].c.X, eMatrix[top[indexright1], indexright1].c.Y);
+                                // ends, from the larger-x end. For example, with start x = 105,
+                                // the end at larger x at 110 and the end at smaller x at 90: ratio
+                                // = (105 - 110) / (90 - 110) = 0.25.
+                                double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                                Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
+                                Point pointE1 = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
+                                Point dummyP = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
 
-                                // X is placed ratio of the way from the smaller-x end to the
-                                // larger-x end. With ratio 0.5, ends at x = 90 and x = 110 give x
-                                // = 100.
+                                // X is placed ratio of the way from the larger-x end to the
+                                // smaller-x end. With ratio 0.25, ends at x = 110 and x = 90 give
+                                // x = 105.
                                 dummyP.X = dummyP.X + (int)(ratio * (pointE1.X - dummyP.X));
                                 // Y is interpolated from the other end, weighted by 1 - ratio. At
                                 // ratio 0.5 this is the midpoint of the two end y values.
@@ -469,18 +459,16 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawCentralRayOnOriginal2(Mat orig, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                double maxRight = double.MinValue;
-                double minRight = double.MinValue;
-                double minLeft = double.MaxValue;
-                double maxLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minLeft = double.MinValue;
+                double minRight = double.MaxValue;
+                double maxRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexleft2 = -1;
@@ -488,46 +476,46 @@ namespace AnalyzePhantom
                 int indexright1 = -1;
                 int indexmid = -1;
 
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
 
                     for (int j = 0; j < MAX_COL; j++)
                     {
-                        if (top[j] != -1)
+                        if (bottom[j] != -1)
                         {
-                            // In this variant, indexright1 and indexright2 collect ends at smaller
-                            // x (positive diff), and indexleft1 and indexleft2 collect ends at
-                            // larger x. On either side a new nearest end moves the one it
+                            // indexright1 and indexright2 collect the ends at smaller x (positive
+                            // diff), and indexleft1 and indexleft2 those at larger x. On either
+                            // side a new nearest end moves the one it
                             // replaces to second, so the pair does not depend on the scan order.
-                            int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
+                            int diff = eMatrix[top[i], i].x - eMatrix[bottom[j], j].x;
 
                             if (diff > 0) //right
                             {
-                                if (diff <= minLeft)
+                                if (diff <= minRight)
                                 {
-                                    maxLeft = minLeft;
+                                    maxRight = minRight;
                                     indexright2 = indexright1;
-                                    minLeft = diff;
+                                    minRight = diff;
                                     indexright1 = j;
                                 }
-                                else if (diff <= maxLeft)
+                                else if (diff <= maxRight)
                                 {
-                                    maxLeft = diff;
+                                    maxRight = diff;
                                     indexright2 = j;
                                 }
                             }
                             else if (diff < 0) //left
                             {
-                                if (diff >= maxRight)
+                                if (diff >= maxLeft)
                                 {
-                                    minRight = maxRight;
+                                    minLeft = maxLeft;
                                     indexleft2 = indexleft1;
-                                    maxRight = diff;
+                                    maxLeft = diff;
                                     indexleft1 = j;
                                 }
-                                else if (diff >= minRight)
+                                else if (diff >= minLeft)
                                 {
-                                    minRight = diff;
+                                    minLeft = diff;
                                     indexleft2 = j;
                                 }
                             }
@@ -542,17 +530,17 @@ namespace AnalyzePhantom
 
                     if (indexmid != -1)
                     {
-                        Point pointS1 = new Point(eMatrix[bottom[i], i].c.X, eMatrix[bottom[i], i].c.Y);
-                        Point pointE1 = new Point(eMatrix[top[indexmid], indexmid].c.X, eMatrix[top[indexmid], indexmid].c.Y);
+                        Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
+                        Point pointE1 = new Point(eMatrix[bottom[indexmid], indexmid].c.X, eMatrix[bottom[indexmid], indexmid].c.Y);
 
                         Cv2.Line(orig, pointS1, pointE1, Scalar.Red, 3);
                     }
                     else if (indexleft1 == -1)
                     {
-                        double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexright2], indexright2].x));
-                        Point pointS1 = new Point(eMatrix[bottom[i], i].c.X, eMatrix[bottom[i], i].c.Y);
-                        Point pointE1 = new Point(eMatrix[top[indexright2], indexright2].c.X, eMatrix[top[indexright2], indexright2].c.Y);
-                        Point dummyP = new Point(eMatrix[top[indexright1], indexright1].c.X, eMatrix[top[indexright1], indexright1].c.Y);
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                        Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
+                        Point pointE1 = new Point(eMatrix[bottom[indexright2], indexright2].c.X, eMatrix[bottom[indexright2], indexright2].c.Y);
+                        Point dummyP = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
 
                         dummyP.X = dummyP.X + (int)(ratio * (dummyP.X - pointE1.X));
                         dummyP.Y = dummyP.Y + (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -561,10 +549,10 @@ namespace AnalyzePhantom
                     }
                     else if (indexright1 == -1)
                     {
-                        double ratio = (double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[bottom[i], i].x) / ((double)(eMatrix[top[indexleft2], indexleft2].x - eMatrix[top[indexleft1], indexleft1].x));
-                        Point pointS1 = new Point(eMatrix[bottom[i], i].c.X, eMatrix[bottom[i], i].c.Y);
-                        Point pointE1 = new Point(eMatrix[top[indexleft1], indexleft1].c.X, eMatrix[top[indexleft1], indexleft1].c.Y);
-                        Point dummyP = new Point(eMatrix[top[indexleft2], indexleft2].c.X, eMatrix[top[indexleft2], indexleft2].c.Y);
+                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
+                        Point pointE1 = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
+                        Point dummyP = new Point(eMatrix[bottom[indexleft2], indexleft2].c.X, eMatrix[bottom[indexleft2], indexleft2].c.Y);
 
                         pointE1.X = pointE1.X - (int)(ratio * (dummyP.X - pointE1.X));
                         pointE1.Y = pointE1.Y - (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -573,13 +561,12 @@ namespace AnalyzePhantom
                     }
                     else
                     {
-                        // Two-sided case, with the roles the other way round from
-                        // drawCentralRayOnOriginal. Here dummyP starts at the larger-x end and
-                        // moves toward the smaller-x end.
-                        double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexleft1], indexleft1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexleft1], indexleft1].x));
-                        Point pointS1 = new Point(eMatrix[bottom[i], i].c.X, eMatrix[bottom[i], i].c.Y);
-                        Point pointE1 = new Point(eMatrix[top[indexright1], indexright1].c.X, eMatrix[top[indexright1], indexright1].c.Y);
-                        Point dummyP = new Point(eMatrix[top[indexleft1], indexleft1].c.X, eMatrix[top[indexleft1], indexleft1].c.Y);
+                        // Two-sided case, as in drawCentralRayOnOriginal: dummyP starts at the
+                        // larger-x end and moves toward the smaller-x end.
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
+                        Point pointE1 = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
+                        Point dummyP = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
 
                         dummyP.X = dummyP.X + (int)(ratio * (pointE1.X - dummyP.X));
                         dummyP.Y = pointE1.Y + (int)((1 - ratio) * (dummyP.Y - pointE1.Y));
@@ -594,10 +581,10 @@ namespace AnalyzePhantom
             // detections just like a column start.
             foreach (var c in extraTop)
             {
-                double maxRight = double.MinValue;
-                double minRight1 = double.MinValue;
-                double minLeft = double.MaxValue;
-                double maxLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minLeft = double.MinValue;
+                double minRight = double.MaxValue;
+                double maxRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexleft2 = -1;
@@ -607,37 +594,37 @@ namespace AnalyzePhantom
 
                 for (int j = 0; j < MAX_COL; j++)
                 {
-                    if (top[j] != -1)
+                    if (bottom[j] != -1)
                     {
-                        int diff = eMatrix[c[0], c[1]].x - eMatrix[top[j], j].x;
+                        int diff = eMatrix[c[0], c[1]].x - eMatrix[bottom[j], j].x;
 
                         if (diff > 0) //right
                         {
-                            if (diff <= minLeft)
+                            if (diff <= minRight)
                             {
-                                maxLeft = minLeft;
+                                maxRight = minRight;
                                 indexright2 = indexright1;
-                                minLeft = diff;
+                                minRight = diff;
                                 indexright1 = j;
                             }
-                            else if (diff <= maxLeft)
+                            else if (diff <= maxRight)
                             {
-                                maxLeft = diff;
+                                maxRight = diff;
                                 indexright2 = j;
                             }
                         }
                         else if (diff < 0) //left
                         {
-                            if (diff >= maxRight)
+                            if (diff >= maxLeft)
                             {
-                                minRight1 = maxRight;
+                                minLeft = maxLeft;
                                 indexleft2 = indexleft1;
-                                maxRight = diff;
+                                maxLeft = diff;
                                 indexleft1 = j;
                             }
-                            else if (diff >= minRight1)
+                            else if (diff >= minLeft)
                             {
-                                minRight1 = diff;
+                                minLeft = diff;
                                 indexleft2 = j;
                             }
                         }
@@ -653,16 +640,16 @@ namespace AnalyzePhantom
                 if (indexmid != -1)
                 {
                     Point pointS1 = new Point(eMatrix[c[0], c[1]].c.X, eMatrix[c[0], c[1]].c.Y);
-                    Point pointE1 = new Point(eMatrix[top[indexmid], indexmid].c.X, eMatrix[top[indexmid], indexmid].c.Y);
+                    Point pointE1 = new Point(eMatrix[bottom[indexmid], indexmid].c.X, eMatrix[bottom[indexmid], indexmid].c.Y);
 
                     Cv2.Line(orig, pointS1, pointE1, Scalar.Red, 3);
                 }
                 else if (indexleft1 == -1)
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexright2], indexright2].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
                     Point pointS1 = new Point(eMatrix[c[0], c[1]].c.X, eMatrix[c[0], c[1]].c.Y);
-                    Point pointE1 = new Point(eMatrix[top[indexright2], indexright2].c.X, eMatrix[top[indexright2], indexright2].c.Y);
-                    Point dummyP = new Point(eMatrix[top[indexright1], indexright1].c.X, eMatrix[top[indexright1], indexright1].c.Y);
+                    Point pointE1 = new Point(eMatrix[bottom[indexright2], indexright2].c.X, eMatrix[bottom[indexright2], indexright2].c.Y);
+                    Point dummyP = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
 
                     dummyP.X = dummyP.X + (int)(ratio * (dummyP.X - pointE1.X));
                     dummyP.Y = dummyP.Y + (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -671,10 +658,10 @@ namespace AnalyzePhantom
                 }
                 else if (indexright1 == -1)
                 {
-                    double ratio = (double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[top[indexleft2], indexleft2].x - eMatrix[top[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
                     Point pointS1 = new Point(eMatrix[c[0], c[1]].c.X, eMatrix[c[0], c[1]].c.Y);
-                    Point pointE1 = new Point(eMatrix[top[indexleft1], indexleft1].c.X, eMatrix[top[indexleft1], indexleft1].c.Y);
-                    Point dummyP = new Point(eMatrix[top[indexleft2], indexleft2].c.X, eMatrix[top[indexleft2], indexleft2].c.Y);
+                    Point pointE1 = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
+                    Point dummyP = new Point(eMatrix[bottom[indexleft2], indexleft2].c.X, eMatrix[bottom[indexleft2], indexleft2].c.Y);
 
                     pointE1.X = pointE1.X - (int)(ratio * (dummyP.X - pointE1.X));
                     pointE1.Y = pointE1.Y - (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -683,10 +670,10 @@ namespace AnalyzePhantom
                 }
                 else
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[top[indexleft1], indexleft1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
                     Point pointS1 = new Point(eMatrix[c[0], c[1]].c.X, eMatrix[c[0], c[1]].c.Y);
-                    Point pointE1 = new Point(eMatrix[top[indexright1], indexright1].c.X, eMatrix[top[indexright1], indexright1].c.Y);
-                    Point dummyP = new Point(eMatrix[top[indexleft1], indexleft1].c.X, eMatrix[top[indexleft1], indexleft1].c.Y);
+                    Point pointE1 = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
+                    Point dummyP = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
 
                     dummyP.X = dummyP.X + (int)(ratio * (pointE1.X - dummyP.X));
                     dummyP.Y = pointE1.Y + (int)((1 - ratio) * (dummyP.Y - pointE1.Y));
@@ -706,45 +693,43 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawCentralRayShortBlueprint(Mat blueprint, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                double maxRight = double.MinValue;
-                double minLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexright1 = -1;
                 int indexmid = -1;
 
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
 
 
                     for (int j = 0; j < MAX_COL; j++)
                     {
-                        if (top[j] != -1)
+                        if (bottom[j] != -1)
                         {
-                            int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
+                            int diff = eMatrix[top[i], i].x - eMatrix[bottom[j], j].x;
 
                             if (diff > 0) //right
                             {
-                                if (diff < minLeft)
+                                if (diff < minRight)
                                 {
-                                    minLeft = diff;
-                                    indexleft1 = j;
+                                    minRight = diff;
+                                    indexright1 = j;
                                 }
                             }
                             else if (diff < 0) //left
                             {
-                                if (diff > maxRight)
+                                if (diff > maxLeft)
                                 {
-                                    maxRight = diff;
-                                    indexright1 = j;
+                                    maxLeft = diff;
+                                    indexleft1 = j;
                                 }
                             }
                             else
@@ -761,24 +746,24 @@ namespace AnalyzePhantom
 
                         // A reference cell can be the (4, 4) sentinel when a detection falls on an
                         // empty grid place. Nothing here checks for that.
-                        Point pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point pointE1 = new Point(Matrix[top[indexmid], indexmid].MyPosition.X, Matrix[top[indexmid], indexmid].MyPosition.Y);
+                        Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point pointE1 = new Point(Matrix[bottom[indexmid], indexmid].MyPosition.X, Matrix[bottom[indexmid], indexmid].MyPosition.Y);
 
                         Cv2.Line(blueprint, pointS1, pointE1, Scalar.IndianRed, 2);
                     }
                     else
                     {
-                        if (indexleft1 != -1 || indexright1 != -1)
+                        if (indexright1 != -1 || indexleft1 != -1)
                         {
-                            if (indexleft1 != -1 && indexright1 != -1)
+                            if (indexright1 != -1 && indexleft1 != -1)
                             {
                                 // The ratio comes from detected x values and is then applied to
                                 // reference coordinates. This assumes detected and reference x
                                 // keep the same order.
-                                double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[top[indexright1], indexright1].x));
-                                Point pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                                Point pointE1 = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
-                                Point dummyP = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
+                                double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                                Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                                Point pointE1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
+                                Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                                 dummyP.X = dummyP.X + (int)(ratio * (pointE1.X - dummyP.X));
                                 dummyP.Y = pointE1.Y + (int)((1 - ratio) * (dummyP.Y - pointE1.Y));
@@ -799,18 +784,16 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawCentralRayShortBlueprint2(Mat blueprint, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                double maxRight = double.MinValue;
-                double minRight = double.MinValue;
-                double minLeft = double.MaxValue;
-                double maxLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minLeft = double.MinValue;
+                double minRight = double.MaxValue;
+                double maxRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexleft2 = -1;
@@ -818,42 +801,42 @@ namespace AnalyzePhantom
                 int indexright1 = -1;
                 int indexmid = -1;
 
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
 
                     for (int j = 0; j < MAX_COL; j++)
                     {
-                        if (top[j] != -1)
+                        if (bottom[j] != -1)
                         {
-                            int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
+                            int diff = eMatrix[top[i], i].x - eMatrix[bottom[j], j].x;
 
                             if (diff > 0) //right
                             {
-                                if (diff <= minLeft)
+                                if (diff <= minRight)
                                 {
-                                    maxLeft = minLeft;
+                                    maxRight = minRight;
                                     indexright2 = indexright1;
-                                    minLeft = diff;
+                                    minRight = diff;
                                     indexright1 = j;
                                 }
-                                else if (diff <= maxLeft)
+                                else if (diff <= maxRight)
                                 {
-                                    maxLeft = diff;
+                                    maxRight = diff;
                                     indexright2 = j;
                                 }
                             }
                             else if (diff < 0) //left
                             {
-                                if (diff >= maxRight)
+                                if (diff >= maxLeft)
                                 {
-                                    minRight = maxRight;
+                                    minLeft = maxLeft;
                                     indexleft2 = indexleft1;
-                                    maxRight = diff;
+                                    maxLeft = diff;
                                     indexleft1 = j;
                                 }
-                                else if (diff >= minRight)
+                                else if (diff >= minLeft)
                                 {
-                                    minRight = diff;
+                                    minLeft = diff;
                                     indexleft2 = j;
                                 }
                             }
@@ -868,17 +851,17 @@ namespace AnalyzePhantom
 
                     if (indexmid != -1)
                     {
-                        Point pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point pointE1 = new Point(Matrix[top[indexmid], indexmid].MyPosition.X, Matrix[top[indexmid], indexmid].MyPosition.Y);
+                        Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point pointE1 = new Point(Matrix[bottom[indexmid], indexmid].MyPosition.X, Matrix[bottom[indexmid], indexmid].MyPosition.Y);
 
                         Cv2.Line(blueprint, pointS1, pointE1, Scalar.Red, 3);
                     }
                     else if (indexleft1 == -1)
                     {
-                        double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexright2], indexright2].x));
-                        Point pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point pointE1 = new Point(Matrix[top[indexright2], indexright2].MyPosition.X, Matrix[top[indexright2], indexright2].MyPosition.Y);
-                        Point dummyP = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                        Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point pointE1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
+                        Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
 
                         dummyP.X = dummyP.X + (int)(ratio * (dummyP.X - pointE1.X));
                         dummyP.Y = dummyP.Y + (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -887,10 +870,10 @@ namespace AnalyzePhantom
                     }
                     else if (indexright1 == -1)
                     {
-                        double ratio = (double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[bottom[i], i].x) / ((double)(eMatrix[top[indexleft2], indexleft2].x - eMatrix[top[indexleft1], indexleft1].x));
-                        Point pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point pointE1 = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
-                        Point dummyP = new Point(Matrix[top[indexleft2], indexleft2].MyPosition.X, Matrix[top[indexleft2], indexleft2].MyPosition.Y);
+                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point pointE1 = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
+                        Point dummyP = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
 
                         pointE1.X = pointE1.X - (int)(ratio * (dummyP.X - pointE1.X));
                         pointE1.Y = pointE1.Y - (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -899,10 +882,10 @@ namespace AnalyzePhantom
                     }
                     else
                     {
-                        double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexleft1], indexleft1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexleft1], indexleft1].x));
-                        Point pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point pointE1 = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
-                        Point dummyP = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point pointE1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
+                        Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                         dummyP.X = dummyP.X + (int)(ratio * (pointE1.X - dummyP.X));
                         dummyP.Y = pointE1.Y + (int)((1 - ratio) * (dummyP.Y - pointE1.Y));
@@ -914,10 +897,10 @@ namespace AnalyzePhantom
 
             foreach (var c in extraTop)
             {
-                double maxRight = double.MinValue;
-                double minRight = double.MinValue;
-                double minLeft = double.MaxValue;
-                double maxLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minLeft = double.MinValue;
+                double minRight = double.MaxValue;
+                double maxRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexleft2 = -1;
@@ -927,37 +910,37 @@ namespace AnalyzePhantom
 
                 for (int j = 0; j < MAX_COL; j++)
                 {
-                    if (top[j] != -1)
+                    if (bottom[j] != -1)
                     {
-                        int diff = eMatrix[c[0], c[1]].x - eMatrix[top[j], j].x;
+                        int diff = eMatrix[c[0], c[1]].x - eMatrix[bottom[j], j].x;
 
                         if (diff > 0) //right
                         {
-                            if (diff <= minLeft)
+                            if (diff <= minRight)
                             {
-                                maxLeft = minLeft;
+                                maxRight = minRight;
                                 indexright2 = indexright1;
-                                minLeft = diff;
+                                minRight = diff;
                                 indexright1 = j;
                             }
-                            else if (diff <= maxLeft)
+                            else if (diff <= maxRight)
                             {
-                                maxLeft = diff;
+                                maxRight = diff;
                                 indexright2 = j;
                             }
                         }
                         else if (diff < 0) //left
                         {
-                            if (diff >= maxRight)
+                            if (diff >= maxLeft)
                             {
-                                minRight = maxRight;
+                                minLeft = maxLeft;
                                 indexleft2 = indexleft1;
-                                maxRight = diff;
+                                maxLeft = diff;
                                 indexleft1 = j;
                             }
-                            else if (diff >= minRight)
+                            else if (diff >= minLeft)
                             {
-                                minRight = diff;
+                                minLeft = diff;
                                 indexleft2 = j;
                             }
                         }
@@ -973,16 +956,16 @@ namespace AnalyzePhantom
                 if (indexmid != -1)
                 {
                     Point pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    Point pointE1 = new Point(Matrix[top[indexmid], indexmid].MyPosition.X, Matrix[top[indexmid], indexmid].MyPosition.Y);
+                    Point pointE1 = new Point(Matrix[bottom[indexmid], indexmid].MyPosition.X, Matrix[bottom[indexmid], indexmid].MyPosition.Y);
 
                     Cv2.Line(blueprint, pointS1, pointE1, Scalar.Red, 2);
                 }
                 else if (indexleft1 == -1)
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexright2], indexright2].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
                     Point pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    Point pointE1 = new Point(Matrix[top[indexright2], indexright2].MyPosition.X, Matrix[top[indexright2], indexright2].MyPosition.Y);
-                    Point dummyP = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
+                    Point pointE1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
+                    Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
 
                     dummyP.X = dummyP.X + (int)(ratio * (dummyP.X - pointE1.X));
                     dummyP.Y = dummyP.Y + (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -991,10 +974,10 @@ namespace AnalyzePhantom
                 }
                 else if (indexright1 == -1)
                 {
-                    double ratio = (double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[top[indexleft2], indexleft2].x - eMatrix[top[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
                     Point pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    Point pointE1 = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
-                    Point dummyP = new Point(Matrix[top[indexleft2], indexleft2].MyPosition.X, Matrix[top[indexleft2], indexleft2].MyPosition.Y);
+                    Point pointE1 = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
+                    Point dummyP = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
 
                     pointE1.X = pointE1.X - (int)(ratio * (dummyP.X - pointE1.X));
                     pointE1.Y = pointE1.Y - (int)(ratio * (dummyP.Y - pointE1.Y));
@@ -1003,10 +986,10 @@ namespace AnalyzePhantom
                 }
                 else
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[top[indexleft1], indexleft1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
                     Point pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    Point pointE1 = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
-                    Point dummyP = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
+                    Point pointE1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
+                    Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                     dummyP.X = dummyP.X + (int)(ratio * (pointE1.X - dummyP.X));
                     dummyP.Y = pointE1.Y + (int)((1 - ratio) * (dummyP.Y - pointE1.Y));
@@ -1027,16 +1010,14 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawCentralRayLongBlueprint(Mat blueprint, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                double maxRight = double.MinValue;
-                double minLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexright1 = -1;
@@ -1045,28 +1026,28 @@ namespace AnalyzePhantom
                 Point pointS1;
                 Point pointE1;
 
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
 
                     for (int j = 0; j < MAX_COL; j++)
                     {
-                        if (top[j] != -1)
+                        if (bottom[j] != -1)
                         {
-                            int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
+                            int diff = eMatrix[top[i], i].x - eMatrix[bottom[j], j].x;
 
                             if (diff > 0) //right
                             {
-                                if (diff < minLeft)
+                                if (diff < minRight)
                                 {
-                                    minLeft = diff;
+                                    minRight = diff;
                                     indexright1 = j;
                                 }
                             }
                             else if (diff < 0) //left
                             {
-                                if (diff > maxRight)
+                                if (diff > maxLeft)
                                 {
-                                    maxRight = diff;
+                                    maxLeft = diff;
                                     indexleft1 = j;
                                 }
                             }
@@ -1081,8 +1062,8 @@ namespace AnalyzePhantom
 
                     if (indexmid != -1)
                     {
-                        pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        pointE1 = new Point(Matrix[top[indexmid], indexmid].MyPosition.X, Matrix[top[indexmid], indexmid].MyPosition.Y);
+                        pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        pointE1 = new Point(Matrix[bottom[indexmid], indexmid].MyPosition.X, Matrix[bottom[indexmid], indexmid].MyPosition.Y);
                     }
                     else
                     {
@@ -1093,13 +1074,13 @@ namespace AnalyzePhantom
                             continue;
                         }
 
-                        // Same interpolation as the short variant, with indexleft1 meaning the
-                        // larger-x end here. ratio 0.5 places pointE1 halfway between the two end
+                        // Same interpolation as the short variant, from the larger-x end
+                        // (indexleft1). ratio 0.5 places pointE1 halfway between the two end
                         // positions.
-                        double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexleft1], indexleft1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexleft1], indexleft1].x));
-                        pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point dummyP = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
-                        pointE1 = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
+                        pointE1 = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                         pointE1.X = pointE1.X + (int)(ratio * (dummyP.X - pointE1.X));
                         pointE1.Y = dummyP.Y + (int)((1 - ratio) * (pointE1.Y - dummyP.Y));
@@ -1139,10 +1120,10 @@ namespace AnalyzePhantom
                         // The intercept is truncated to int before it is stored. The ray is added
                         // to lineValue even when the positive-slope check below then skips drawing
                         // it.
-                        int dummyb = -(int)(slope * pointS1.X) + pointS1.Y;
-                        LineValue dummylv = new LineValue(slope, dummyb);
-                        Console.WriteLine(" slope is " + slope + " 절편 is " + dummyb);
-                        lineValue.Add(dummylv);
+                        int intercept = -(int)(slope * pointS1.X) + pointS1.Y;
+                        LineValue ray = new LineValue(slope, intercept);
+                        Console.WriteLine(" slope is " + slope + " 절편 is " + intercept);
+                        lineValue.Add(ray);
 
                         //slope가 양수이면 무시..
                         if (slope > 0)
@@ -1180,9 +1161,7 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawCentralRayLongBlueprint2(Mat blueprint, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
@@ -1203,10 +1182,10 @@ namespace AnalyzePhantom
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                double maxRight = double.MinValue;
-                double minRight = double.MinValue;
-                double minLeft = double.MaxValue;
-                double maxLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minLeft = double.MinValue;
+                double minRight = double.MaxValue;
+                double maxRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexleft2 = -1;
@@ -1214,42 +1193,42 @@ namespace AnalyzePhantom
                 int indexright1 = -1;
                 int indexmid = -1;
 
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
 
                     for (int j = 0; j < MAX_COL; j++)
                     {
-                        if (top[j] != -1)
+                        if (bottom[j] != -1)
                         {
-                            int diff = eMatrix[bottom[i], i].x - eMatrix[top[j], j].x;
+                            int diff = eMatrix[top[i], i].x - eMatrix[bottom[j], j].x;
 
                             if (diff > 0) //right
                             {
-                                if (diff <= minLeft)
+                                if (diff <= minRight)
                                 {
-                                    maxLeft = minLeft;
+                                    maxRight = minRight;
                                     indexright2 = indexright1;
-                                    minLeft = diff;
+                                    minRight = diff;
                                     indexright1 = j;
                                 }
-                                else if (diff <= maxLeft)
+                                else if (diff <= maxRight)
                                 {
-                                    maxLeft = diff;
+                                    maxRight = diff;
                                     indexright2 = j;
                                 }
                             }
                             else if (diff < 0) //left
                             {
-                                if (diff >= maxRight)
+                                if (diff >= maxLeft)
                                 {
-                                    minRight = maxRight;
+                                    minLeft = maxLeft;
                                     indexleft2 = indexleft1;
-                                    maxRight = diff;
+                                    maxLeft = diff;
                                     indexleft1 = j;
                                 }
-                                else if (diff >= minRight)
+                                else if (diff >= minLeft)
                                 {
-                                    minRight = diff;
+                                    minLeft = diff;
                                     indexleft2 = j;
                                 }
                             }
@@ -1264,18 +1243,18 @@ namespace AnalyzePhantom
 
                     if (indexmid != -1)
                     {
-                        pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        pointE1 = new Point(Matrix[top[indexmid], indexmid].MyPosition.X, Matrix[top[indexmid], indexmid].MyPosition.Y);
+                        pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        pointE1 = new Point(Matrix[bottom[indexmid], indexmid].MyPosition.X, Matrix[bottom[indexmid], indexmid].MyPosition.Y);
 
                         // dpoint is reset here, but it is overwritten below for every ray.
                         dpoint = new Point();
                     }
                     else if (indexleft1 == -1)
                     {
-                        double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexright2], indexright2].x));
-                        pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point dpoint1 = new Point(Matrix[top[indexright2], indexright2].MyPosition.X, Matrix[top[indexright2], indexright2].MyPosition.Y);
-                        Point dummyP = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                        pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point dpoint1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
+                        Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
 
                         dummyP.X = dummyP.X + (int)(ratio * (dummyP.X - dpoint1.X));
                         dummyP.Y = dummyP.Y + (int)(ratio * (dummyP.Y - dpoint1.Y));
@@ -1284,10 +1263,10 @@ namespace AnalyzePhantom
                     }
                     else if (indexright1 == -1)
                     {
-                        double ratio = (double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[bottom[i], i].x) / ((double)(eMatrix[top[indexleft2], indexleft2].x - eMatrix[top[indexleft1], indexleft1].x));
-                        pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point dpoint1 = new Point(Matrix[top[indexleft2], indexleft2].MyPosition.X, Matrix[top[indexleft2], indexleft2].MyPosition.Y);
-                        Point dummyP = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
+                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point dpoint1 = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
+                        Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                         dummyP.X = dummyP.X - (int)(ratio * (dpoint1.X - dummyP.X));
                         dummyP.Y = dummyP.Y - (int)(ratio * (dpoint1.Y - dummyP.Y));
@@ -1295,10 +1274,10 @@ namespace AnalyzePhantom
                     }
                     else
                     {
-                        double ratio = (double)(eMatrix[bottom[i], i].x - eMatrix[top[indexleft1], indexleft1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexleft1], indexleft1].x));
-                        pointS1 = new Point(Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y);
-                        Point dpoint1 = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
-                        Point dummyP = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
+                        Point dpoint1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
+                        Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                         dummyP.X = dummyP.X + (int)(ratio * (dpoint1.X - dummyP.X));
                         dummyP.Y = dpoint1.Y + (int)((1 - ratio) * (dummyP.Y - dpoint1.Y));
@@ -1383,10 +1362,10 @@ namespace AnalyzePhantom
 
             foreach (var c in extraTop)
             {
-                double maxRight = double.MinValue;
-                double minRight1 = double.MinValue;
-                double minLeft = double.MaxValue;
-                double maxLeft = double.MaxValue;
+                double maxLeft = double.MinValue;
+                double minLeft = double.MinValue;
+                double minRight = double.MaxValue;
+                double maxRight = double.MaxValue;
 
                 int indexleft1 = -1;
                 int indexleft2 = -1;
@@ -1396,37 +1375,37 @@ namespace AnalyzePhantom
 
                 for (int k = 0; k < MAX_COL; k++)
                 {
-                    if (top[k] != -1)
+                    if (bottom[k] != -1)
                     {
-                        int diff = eMatrix[c[0], c[1]].x - eMatrix[top[k], k].x;
+                        int diff = eMatrix[c[0], c[1]].x - eMatrix[bottom[k], k].x;
 
                         if (diff > 0) //right
                         {
-                            if (diff <= minLeft)
+                            if (diff <= minRight)
                             {
-                                maxLeft = minLeft;
+                                maxRight = minRight;
                                 indexright2 = indexright1;
-                                minLeft = diff;
+                                minRight = diff;
                                 indexright1 = k;
                             }
-                            else if (diff <= maxLeft)
+                            else if (diff <= maxRight)
                             {
-                                maxLeft = diff;
+                                maxRight = diff;
                                 indexright2 = k;
                             }
                         }
                         else if (diff < 0) //left
                         {
-                            if (diff >= maxRight)
+                            if (diff >= maxLeft)
                             {
-                                minRight1 = maxRight;
+                                minLeft = maxLeft;
                                 indexleft2 = indexleft1;
-                                maxRight = diff;
+                                maxLeft = diff;
                                 indexleft1 = k;
                             }
-                            else if (diff >= minRight1)
+                            else if (diff >= minLeft)
                             {
-                                minRight1 = diff;
+                                minLeft = diff;
                                 indexleft2 = k;
                             }
                         }
@@ -1442,16 +1421,16 @@ namespace AnalyzePhantom
                 if (indexmid != -1)
                 {
                     pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    pointE1 = new Point(Matrix[top[indexmid], indexmid].MyPosition.X, Matrix[top[indexmid], indexmid].MyPosition.Y);
+                    pointE1 = new Point(Matrix[bottom[indexmid], indexmid].MyPosition.X, Matrix[bottom[indexmid], indexmid].MyPosition.Y);
 
 
                 }
                 else if (indexleft1 == -1)
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[top[indexright1], indexright1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexright2], indexright2].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
                     pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    Point dpoint1 = new Point(Matrix[top[indexright2], indexright2].MyPosition.X, Matrix[top[indexright2], indexright2].MyPosition.Y);
-                    Point dummyP = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
+                    Point dpoint1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
+                    Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
 
                     dummyP.X = dummyP.X + (int)(ratio * (dummyP.X - dpoint1.X));
                     dummyP.Y = dummyP.Y + (int)(ratio * (dummyP.Y - dpoint1.Y));
@@ -1460,10 +1439,10 @@ namespace AnalyzePhantom
                 }
                 else if (indexright1 == -1)
                 {
-                    double ratio = (double)(eMatrix[top[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[top[indexleft2], indexleft2].x - eMatrix[top[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
                     pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    Point dpoint1 = new Point(Matrix[top[indexleft2], indexleft2].MyPosition.X, Matrix[top[indexleft2], indexleft2].MyPosition.Y);
-                    Point dummyP = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
+                    Point dpoint1 = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
+                    Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                     dummyP.X = dummyP.X - (int)(ratio * (dpoint1.X - dummyP.X));
                     dummyP.Y = dummyP.Y - (int)(ratio * (dpoint1.Y - dummyP.Y));
@@ -1471,10 +1450,10 @@ namespace AnalyzePhantom
                 }
                 else
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[top[indexleft1], indexleft1].x) / ((double)(eMatrix[top[indexright1], indexright1].x - eMatrix[top[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
                     pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
-                    Point dpoint1 = new Point(Matrix[top[indexright1], indexright1].MyPosition.X, Matrix[top[indexright1], indexright1].MyPosition.Y);
-                    Point dummyP = new Point(Matrix[top[indexleft1], indexleft1].MyPosition.X, Matrix[top[indexleft1], indexleft1].MyPosition.Y);
+                    Point dpoint1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
+                    Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
 
                     dummyP.X = dummyP.X + (int)(ratio * (dpoint1.X - dummyP.X));
                     dummyP.Y = dpoint1.Y + (int)((1 - ratio) * (dummyP.Y - dpoint1.Y));
@@ -1577,17 +1556,15 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawTopCircleOnBlueprint(Mat orig, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             findExtraTop(eMatrix);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                if (bottom[i] != -1)
+                if (top[i] != -1)
                 {
-                    Cv2.Circle(orig, Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y, 3, Scalar.Black, 2, LineTypes.AntiAlias, 0);
+                    Cv2.Circle(orig, Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y, 3, Scalar.Black, 2, LineTypes.AntiAlias, 0);
                 }
             }
 
@@ -1604,15 +1581,13 @@ namespace AnalyzePhantom
         /// </summary>
         public Mat drawBottomCircleOnBlueprint(Mat orig, Ellipse[,] eMatrix)
         {
-            int[] top = new int[MAX_COL];
-            int[] bottom = new int[MAX_COL];
-            findTopBottom(eMatrix, out bottom, out top);
+            findTopBottom(eMatrix, out int[] top, out int[] bottom);
 
             for (int i = 0; i < MAX_COL; i++)
             {
-                if (top[i] != -1)
+                if (bottom[i] != -1)
                 {
-                    Cv2.Circle(orig, Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y, 3, Scalar.Blue, 2, LineTypes.AntiAlias, 0);
+                    Cv2.Circle(orig, Matrix[bottom[i], i].MyPosition.X, Matrix[bottom[i], i].MyPosition.Y, 3, Scalar.Blue, 2, LineTypes.AntiAlias, 0);
                 }
             }
 
@@ -1623,14 +1598,14 @@ namespace AnalyzePhantom
         /// Fills the quadrilateral formed by four grid cells on bluePrint, at the positions init
         /// has already scaled.
         /// </summary>
-        public void drawRegion(int indexlow1, int indexcol1, int indexlow2, int indexcol2, int indexlow3, int indexcol3, int indexlow4, int indexcol4)
+        public void drawRegion(int indexrow1, int indexcol1, int indexrow2, int indexcol2, int indexrow3, int indexcol3, int indexrow4, int indexcol4)
         {
             List<List<OpenCvSharp.Point>> list = new List<List<OpenCvSharp.Point>>();
             List<OpenCvSharp.Point> li = new List<OpenCvSharp.Point>();
-            li.Add(new Point(Matrix[indexlow1, indexcol1].MyPosition.X, Matrix[indexlow1, indexcol1].MyPosition.Y));
-            li.Add(new Point(Matrix[indexlow2, indexcol2].MyPosition.X, Matrix[indexlow2, indexcol2].MyPosition.Y));
-            li.Add(new Point(Matrix[indexlow3, indexcol3].MyPosition.X, Matrix[indexlow3, indexcol3].MyPosition.Y));
-            li.Add(new Point(Matrix[indexlow4, indexcol4].MyPosition.X, Matrix[indexlow4, indexcol4].MyPosition.Y));
+            li.Add(new Point(Matrix[indexrow1, indexcol1].MyPosition.X, Matrix[indexrow1, indexcol1].MyPosition.Y));
+            li.Add(new Point(Matrix[indexrow2, indexcol2].MyPosition.X, Matrix[indexrow2, indexcol2].MyPosition.Y));
+            li.Add(new Point(Matrix[indexrow3, indexcol3].MyPosition.X, Matrix[indexrow3, indexcol3].MyPosition.Y));
+            li.Add(new Point(Matrix[indexrow4, indexcol4].MyPosition.X, Matrix[indexrow4, indexcol4].MyPosition.Y));
 
             list.Add(li);
 
