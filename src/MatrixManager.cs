@@ -312,14 +312,14 @@ namespace AnalyzePhantom
                     Ellipse ep = eMatrix[top[i], i];
                     // Cv2.Ellipse takes half-axes, so the detected width and height are halved.
                     // Integer division truncates odd sizes, for example w = 7 gives 3.
-                    Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w * 1 / 2, ep.h * 1 / 2), 0, 0, 360, Scalar.Black, 5);
+                    Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w / 2, ep.h / 2), 0, 0, 360, Scalar.Black, 5);
                 }
             }
 
             foreach (var c in extraTop)
             {
                 Ellipse ep = eMatrix[c[0], c[1]];
-                Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w * 1 / 2, ep.h * 1 / 2), 0, 0, 360, Scalar.Black, 5);
+                Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w / 2, ep.h / 2), 0, 0, 360, Scalar.Black, 5);
             }
 
             return orig;
@@ -337,7 +337,7 @@ namespace AnalyzePhantom
                 if (bottom[i] != -1)
                 {
                     Ellipse ep = eMatrix[bottom[i], i];
-                    Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w * 1 / 2, ep.h * 1 / 2), 0, 0, 360, Scalar.Blue, 5);
+                    Cv2.Ellipse(orig, ep.c, new OpenCvSharp.Size(ep.w / 2, ep.h / 2), 0, 0, 360, Scalar.Blue, 5);
                 }
             }
 
@@ -426,7 +426,7 @@ namespace AnalyzePhantom
                                 // ends, from the larger-x end. For example, with start x = 105,
                                 // the end at larger x at 110 and the end at smaller x at 90: ratio
                                 // = (105 - 110) / (90 - 110) = 0.25.
-                                double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                                double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                                 Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
                                 Point pointE1 = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
                                 Point dummyP = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
@@ -537,7 +537,7 @@ namespace AnalyzePhantom
                     }
                     else if (indexleft1 == -1)
                     {
-                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x);
                         Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
                         Point pointE1 = new Point(eMatrix[bottom[indexright2], indexright2].c.X, eMatrix[bottom[indexright2], indexright2].c.Y);
                         Point dummyP = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
@@ -549,7 +549,7 @@ namespace AnalyzePhantom
                     }
                     else if (indexright1 == -1)
                     {
-                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / (eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x);
                         Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
                         Point pointE1 = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
                         Point dummyP = new Point(eMatrix[bottom[indexleft2], indexleft2].c.X, eMatrix[bottom[indexleft2], indexleft2].c.Y);
@@ -563,7 +563,7 @@ namespace AnalyzePhantom
                     {
                         // Two-sided case, as in drawCentralRayOnOriginal: dummyP starts at the
                         // larger-x end and moves toward the smaller-x end.
-                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                         Point pointS1 = new Point(eMatrix[top[i], i].c.X, eMatrix[top[i], i].c.Y);
                         Point pointE1 = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
                         Point dummyP = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
@@ -646,7 +646,7 @@ namespace AnalyzePhantom
                 }
                 else if (indexleft1 == -1)
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x);
                     Point pointS1 = new Point(eMatrix[c[0], c[1]].c.X, eMatrix[c[0], c[1]].c.Y);
                     Point pointE1 = new Point(eMatrix[bottom[indexright2], indexright2].c.X, eMatrix[bottom[indexright2], indexright2].c.Y);
                     Point dummyP = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
@@ -658,7 +658,7 @@ namespace AnalyzePhantom
                 }
                 else if (indexright1 == -1)
                 {
-                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / (eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x);
                     Point pointS1 = new Point(eMatrix[c[0], c[1]].c.X, eMatrix[c[0], c[1]].c.Y);
                     Point pointE1 = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
                     Point dummyP = new Point(eMatrix[bottom[indexleft2], indexleft2].c.X, eMatrix[bottom[indexleft2], indexleft2].c.Y);
@@ -670,7 +670,7 @@ namespace AnalyzePhantom
                 }
                 else
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                     Point pointS1 = new Point(eMatrix[c[0], c[1]].c.X, eMatrix[c[0], c[1]].c.Y);
                     Point pointE1 = new Point(eMatrix[bottom[indexright1], indexright1].c.X, eMatrix[bottom[indexright1], indexright1].c.Y);
                     Point dummyP = new Point(eMatrix[bottom[indexleft1], indexleft1].c.X, eMatrix[bottom[indexleft1], indexleft1].c.Y);
@@ -760,7 +760,7 @@ namespace AnalyzePhantom
                                 // The ratio comes from detected x values and is then applied to
                                 // reference coordinates. This assumes detected and reference x
                                 // keep the same order.
-                                double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                                double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                                 Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                                 Point pointE1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
                                 Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -858,7 +858,7 @@ namespace AnalyzePhantom
                     }
                     else if (indexleft1 == -1)
                     {
-                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x);
                         Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                         Point pointE1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
                         Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
@@ -870,7 +870,7 @@ namespace AnalyzePhantom
                     }
                     else if (indexright1 == -1)
                     {
-                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / (eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x);
                         Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                         Point pointE1 = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
                         Point dummyP = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
@@ -882,7 +882,7 @@ namespace AnalyzePhantom
                     }
                     else
                     {
-                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                         Point pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                         Point pointE1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
                         Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -962,7 +962,7 @@ namespace AnalyzePhantom
                 }
                 else if (indexleft1 == -1)
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x);
                     Point pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
                     Point pointE1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
                     Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
@@ -974,7 +974,7 @@ namespace AnalyzePhantom
                 }
                 else if (indexright1 == -1)
                 {
-                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / (eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x);
                     Point pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
                     Point pointE1 = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
                     Point dummyP = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
@@ -986,7 +986,7 @@ namespace AnalyzePhantom
                 }
                 else
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                     Point pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
                     Point pointE1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
                     Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -1077,7 +1077,7 @@ namespace AnalyzePhantom
                         // Same interpolation as the short variant, from the larger-x end
                         // (indexleft1). ratio 0.5 places pointE1 halfway between the two end
                         // positions.
-                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                         pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                         Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
                         pointE1 = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -1103,7 +1103,7 @@ namespace AnalyzePhantom
                             return blueprint;
                         }
 
-                        slope = (double)(pointS1.Y - pointE1.Y) / (double)(pointS1.X - pointE1.X);
+                        slope = (double)(pointS1.Y - pointE1.Y) / (pointS1.X - pointE1.X);
                         // Steps length along the line toward smaller x. With slope -1, dx = 1000 /
                         // sqrt(2), which is about 707, so temp is about (x - 707, y + 707).
                         temp.X = (int)(pointS1.X - length / Math.Sqrt(1 + slope * slope));
@@ -1251,7 +1251,7 @@ namespace AnalyzePhantom
                     }
                     else if (indexleft1 == -1)
                     {
-                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexright1], indexright1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x);
                         pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                         Point dpoint1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
                         Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
@@ -1263,7 +1263,7 @@ namespace AnalyzePhantom
                     }
                     else if (indexright1 == -1)
                     {
-                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[top[i], i].x) / (eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x);
                         pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                         Point dpoint1 = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
                         Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -1274,7 +1274,7 @@ namespace AnalyzePhantom
                     }
                     else
                     {
-                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                        double ratio = (double)(eMatrix[top[i], i].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                         pointS1 = new Point(Matrix[top[i], i].MyPosition.X, Matrix[top[i], i].MyPosition.Y);
                         Point dpoint1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
                         Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -1291,7 +1291,7 @@ namespace AnalyzePhantom
                     // When both x values are equal, this double division gives infinity or NaN
                     // rather than throwing. The vertical case is then handled by the else branch
                     // below.
-                    slope = (double)(pointS1.Y - pointE1.Y) / (double)(pointS1.X - pointE1.X);
+                    slope = (double)(pointS1.Y - pointE1.Y) / (pointS1.X - pointE1.X);
                     b = (pointS1.Y - slope * (pointS1.X));
 
 
@@ -1300,12 +1300,12 @@ namespace AnalyzePhantom
                     // that step is the full 1000.
                     if (pointS1.X - pointE1.X > 0)
                     {
-                        dpoint.X = (int)(pointS1.X - (double)(length / Math.Sqrt(1 + slope * slope)));
+                        dpoint.X = (int)(pointS1.X - length / Math.Sqrt(1 + slope * slope));
                         dpoint.Y = (int)(slope * (dpoint.X - pointS1.X) + pointS1.Y);
                     }
                     else if (pointS1.X - pointE1.X < 0)
                     {
-                        dpoint.X = (int)(pointS1.X + (double)(length / Math.Sqrt(1 + slope * slope)));
+                        dpoint.X = (int)(pointS1.X + length / Math.Sqrt(1 + slope * slope));
                         dpoint.Y = (int)(slope * (dpoint.X - pointS1.X) + pointS1.Y);
                     }
                     else //slope 무한대
@@ -1427,7 +1427,7 @@ namespace AnalyzePhantom
                 }
                 else if (indexleft1 == -1)
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexright1], indexright1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexright2], indexright2].x);
                     pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
                     Point dpoint1 = new Point(Matrix[bottom[indexright2], indexright2].MyPosition.X, Matrix[bottom[indexright2], indexright2].MyPosition.Y);
                     Point dummyP = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
@@ -1439,7 +1439,7 @@ namespace AnalyzePhantom
                 }
                 else if (indexright1 == -1)
                 {
-                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / ((double)(eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[bottom[indexleft1], indexleft1].x - eMatrix[c[0], c[1]].x) / (eMatrix[bottom[indexleft2], indexleft2].x - eMatrix[bottom[indexleft1], indexleft1].x);
                     pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
                     Point dpoint1 = new Point(Matrix[bottom[indexleft2], indexleft2].MyPosition.X, Matrix[bottom[indexleft2], indexleft2].MyPosition.Y);
                     Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -1450,7 +1450,7 @@ namespace AnalyzePhantom
                 }
                 else
                 {
-                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / ((double)(eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x));
+                    double ratio = (double)(eMatrix[c[0], c[1]].x - eMatrix[bottom[indexleft1], indexleft1].x) / (eMatrix[bottom[indexright1], indexright1].x - eMatrix[bottom[indexleft1], indexleft1].x);
                     pointS1 = new Point(Matrix[c[0], c[1]].MyPosition.X, Matrix[c[0], c[1]].MyPosition.Y);
                     Point dpoint1 = new Point(Matrix[bottom[indexright1], indexright1].MyPosition.X, Matrix[bottom[indexright1], indexright1].MyPosition.Y);
                     Point dummyP = new Point(Matrix[bottom[indexleft1], indexleft1].MyPosition.X, Matrix[bottom[indexleft1], indexleft1].MyPosition.Y);
@@ -1468,17 +1468,17 @@ namespace AnalyzePhantom
                 {
 
 
-                    slope = (double)(pointS1.Y - pointE1.Y) / (double)(pointS1.X - pointE1.X);
+                    slope = (double)(pointS1.Y - pointE1.Y) / (pointS1.X - pointE1.X);
                     b = (pointS1.Y - slope * (pointS1.X));
 
                     if (pointS1.X - pointE1.X > 0)
                     {
-                        dpoint.X = (int)(pointS1.X - (double)(length / Math.Sqrt(1 + slope * slope)));
+                        dpoint.X = (int)(pointS1.X - length / Math.Sqrt(1 + slope * slope));
                         dpoint.Y = (int)(slope * (dpoint.X - pointS1.X) + pointS1.Y);
                     }
                     else if (pointS1.X - pointE1.X < 0)
                     {
-                        dpoint.X = (int)(pointS1.X + (double)(length / Math.Sqrt(1 + slope * slope)));
+                        dpoint.X = (int)(pointS1.X + length / Math.Sqrt(1 + slope * slope));
                         dpoint.Y = (int)(slope * (dpoint.X - pointS1.X) + pointS1.Y);
                     }
                     Cv2.Line(blueprint, pointS1, dpoint, Scalar.IndianRed, 2);
