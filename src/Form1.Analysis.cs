@@ -30,25 +30,25 @@ namespace AnalyzePhantom
                 // axis. This maps the click from control pixels back to image pixels.
                 int resize_width = 0, resize_height = 0;
                 /* 컨트롤박스 비율에 맞춰 이미지가 보여지도록 크기 조절한 사진 각 받아오기*/
-                double picturebox_picture_width_ratio = (double)pictureBox_mtf1.Width / (double)picture_width;
-                double picturebox_picture_height_ratio = (double)pictureBox_mtf1.Height / (double)picture_height;
+                double picturebox_picture_width_ratio = (double)pictureBox_mtf1.Width / picture_width;
+                double picturebox_picture_height_ratio = (double)pictureBox_mtf1.Height / picture_height;
                 //picturebox height 기준으로 resize됐을 때
                 if (pictureBox_mtf1.Height > picture_height * picturebox_picture_width_ratio)
                 {
-                    pp.X = (int)((double)(picture_width * e.X) / (double)pictureBox_mtf1.Width);
+                    pp.X = (int)((double)(picture_width * e.X) / pictureBox_mtf1.Width);
                     resize_height = (int)(picturebox_picture_width_ratio * picture_height);
                     // Remove the top bar first, then scale by the width ratio, because only the
                     // width fills the box.
                     pp.Y = (e.Y - (pictureBox_mtf1.Height - resize_height) / 2);
-                    pp.Y = (int)((double)(picture_width * pp.Y) / (double)pictureBox_mtf1.Width);
+                    pp.Y = (int)((double)(picture_width * pp.Y) / pictureBox_mtf1.Width);
                 }
                 //picturebox width 기준으로 resize됐을 때
                 else
                 {
-                    pp.Y = (int)((double)(picture_height * e.Y) / (double)pictureBox_mtf1.Height);
+                    pp.Y = (int)((double)(picture_height * e.Y) / pictureBox_mtf1.Height);
                     resize_width = (int)(picturebox_picture_height_ratio * picture_width);
                     pp.X = (e.X - (pictureBox_mtf1.Width - resize_width) / 2);
-                    pp.X = (int)((double)(picture_height * pp.X) / (double)pictureBox_mtf1.Height);
+                    pp.X = (int)((double)(picture_height * pp.X) / pictureBox_mtf1.Height);
                 }
                
                 mtf_find_nearby_point(pp);
@@ -81,7 +81,7 @@ namespace AnalyzePhantom
             if (p.Y > pictureBox_mtf1.Image.Height) p.Y = pictureBox_mtf1.Image.Height;
 
             double min = double.MaxValue;
-            int mybr = 0, mybc = 0;
+            int nearestRow = 0, nearestCol = 0;
             for (int r = 0; r < matrixForAuto.GetLength(0); r++)
             {
                 for (int c = 0; c < matrixForAuto.GetLength(1); c++)
@@ -92,13 +92,13 @@ namespace AnalyzePhantom
                     if (dist < min)
                     {
                         min = dist;
-                        mybr = r;
-                        mybc = c;
+                        nearestRow = r;
+                        nearestCol = c;
                     }
                 }
             }
-            mtfSelectedBallrow = mybr;
-            mtfSelectedBallcol = mybc;
+            mtfSelectedBallrow = nearestRow;
+            mtfSelectedBallcol = nearestCol;
         }
 
         private void pictureBox_mtf1_MouseMove(object sender, MouseEventArgs e)
@@ -136,8 +136,8 @@ namespace AnalyzePhantom
                     int picture_height = pictureBox_mtf1.Image.Height;
                     int resize_width = 0, resize_height = 0;
                     //정확한 비율
-                    double picturebox_picture_width_ratio = (double)pictureBox_mtf1.Width / (double)picture_width;
-                    double picturebox_picture_height_ratio = (double)pictureBox_mtf1.Height / (double)picture_height;
+                    double picturebox_picture_width_ratio = (double)pictureBox_mtf1.Width / picture_width;
+                    double picturebox_picture_height_ratio = (double)pictureBox_mtf1.Height / picture_height;
 
                     // 1 means the image fits the width with bars above and below; 2 means it fits
                     // the height with bars left and right. This uses the same test as the click
@@ -159,7 +159,7 @@ namespace AnalyzePhantom
                     //Width 기준
                     if (dataType == 1)
                     {
-                        rectToOriginal.X = (int)((double)(picture_width * mtfRect.X) / (double)pictureBox_mtf1.Width);
+                        rectToOriginal.X = (int)((double)(picture_width * mtfRect.X) / pictureBox_mtf1.Width);
                         resize_height = (int)(picturebox_picture_width_ratio * picture_height);
 
                         //자른 후 상하 벗어나지 않게
@@ -175,12 +175,12 @@ namespace AnalyzePhantom
                         // Same mapping as in MouseDown: remove the bar, then scale by the filled
                         // axis.
                         rectToOriginal.Y = (mtfRect.Y - (pictureBox_mtf1.Height - resize_height) / 2);
-                        rectToOriginal.Y = (int)((double)(picture_width * rectToOriginal.Y) / (double)pictureBox_mtf1.Width);
+                        rectToOriginal.Y = (int)((double)(picture_width * rectToOriginal.Y) / pictureBox_mtf1.Width);
                     }
                     //Height 기준
                     else if (dataType == 2)
                     {
-                        rectToOriginal.Y = (int)((double)(picture_height * mtfRect.Y) / (double)pictureBox_mtf1.Height);
+                        rectToOriginal.Y = (int)((double)(picture_height * mtfRect.Y) / pictureBox_mtf1.Height);
                         resize_width = (int)(picturebox_picture_height_ratio * picture_width);
 
                         //자른 후 좌우 벗어나지 않게
@@ -194,7 +194,7 @@ namespace AnalyzePhantom
                         }
 
                         rectToOriginal.X = (mtfRect.X - (pictureBox_mtf1.Width - resize_width) / 2);
-                        rectToOriginal.X = (int)((double)(picture_height * rectToOriginal.X) / (double)pictureBox_mtf1.Height);
+                        rectToOriginal.X = (int)((double)(picture_height * rectToOriginal.X) / pictureBox_mtf1.Height);
                     }
                     Bitmap o_bitmap = new Bitmap(this.pictureBox_mtf1.Image);
                     try
@@ -206,13 +206,13 @@ namespace AnalyzePhantom
                         // both use the same scale.
                         if (dataType == 1)
                         {
-                            new_sizeX = (int)((double)(o_bitmap.Width * mtfRect.Width) / (double)pictureBox_mtf1.Width);
-                            new_sizeY = (int)((double)(o_bitmap.Height * mtfRect.Height) / (double)resize_height);
+                            new_sizeX = (int)((double)(o_bitmap.Width * mtfRect.Width) / pictureBox_mtf1.Width);
+                            new_sizeY = (int)((double)(o_bitmap.Height * mtfRect.Height) / resize_height);
                         }
                         else if (dataType == 2)
                         {
-                            new_sizeX = (int)((double)(o_bitmap.Width * mtfRect.Width) / (double)resize_width);
-                            new_sizeY = (int)((double)(o_bitmap.Height * mtfRect.Height) / (double)pictureBox_mtf1.Height);
+                            new_sizeX = (int)((double)(o_bitmap.Width * mtfRect.Width) / resize_width);
+                            new_sizeY = (int)((double)(o_bitmap.Height * mtfRect.Height) / pictureBox_mtf1.Height);
                         }
 
                         //원본 이미지에서 확대하고자하는 영역 자르기
@@ -252,7 +252,6 @@ namespace AnalyzePhantom
 
         private void pictureBox_mtf1_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle r = this.mtfRect;
             e.Graphics.DrawRectangle(Pens.Red, GetRect());
         }
 
@@ -299,7 +298,7 @@ namespace AnalyzePhantom
                 }
                 else
                 {
-                    mtfm.setPixelSize(Convert.ToDouble(textBox_pixel_size.Text));
+                    mtfm.setPixelSize(pixel_size);
                 }
                 showMTF(matrixForAuto);
             }
@@ -430,7 +429,7 @@ namespace AnalyzePhantom
             chart_velocity1.Series["Series1"].Points.Clear();
 
             // Begin at the first pair of adjacent balls that are both present.
-            for (int i = 0; i < 37; i++)
+            for (int i = 0; i < MAX_COL - 1; i++)
             {
                 if (eMatrix[10, i] != null && eMatrix[10, i + 1] != null)
                 {
@@ -438,21 +437,21 @@ namespace AnalyzePhantom
                     break;
                 }
             }
-            for (int i = start; i < 37; i++)
+            for (int i = start; i < MAX_COL - 1; i++)
             {
                 if (eMatrix[10, i + 1] != null)
                 {
                     interval = eMatrix[10, i + 1].c.X - eMatrix[10, i].c.X;
                     chart_velocity1.Series["Series1"].Points.Add(interval);
-                    Ellipse temp2 = eMatrix[10, i + 1];
-                    Cv2.Ellipse(temp, temp2.c, new OpenCvSharp.Size(temp2.w * 0.2, temp2.h * 0.2)
+                    Ellipse ball = eMatrix[10, i + 1];
+                    Cv2.Ellipse(temp, ball.c, new OpenCvSharp.Size(ball.w * 0.2, ball.h * 0.2)
                         , 0, 0, 360, Scalar.Black, 5, LineTypes.Link8);
-                    newest = temp2;
+                    newest = ball;
                 }
                 else
                 {
                     int j = i + 2;
-                    for (; j < 38; j++)
+                    for (; j < MAX_COL; j++)
                     {
                         if (eMatrix[10, j] != null)
                         {
@@ -568,7 +567,7 @@ namespace AnalyzePhantom
                     else
                     {
                         //mat화 하여 차후 combineFilter에 전달하기.
-                        Mat imgMat = new Mat((string)result[0], ImreadModes.AnyColor);
+                        Mat imgMat = new Mat(result[0], ImreadModes.AnyColor);
                         child3.Picture = BitmapConverter.ToBitmap(imgMat);
                         child3.Show();
                     }
@@ -698,8 +697,6 @@ namespace AnalyzePhantom
             debug_radioButton1.Checked = false;
             debug_radioButton1.Checked = true;
 
-            Mat imt = phantomOriginal.Clone();
-
 
             this.makeResult();
 
@@ -735,10 +732,9 @@ namespace AnalyzePhantom
             int rLength = matrixForAuto.GetLength(0);
             int cLength = matrixForAuto.GetLength(1);
 
-            double thr = trackBar1.Value;
-            // The trackbar value is replaced by a fixed 0.05, so balls with width/height between
-            // 0.95 and 1.05 are drawn blue.
-            thr = 0.05;
+            // A fixed threshold, not the trackbar's: balls with width/height between 0.95 and 1.05
+            // are drawn blue.
+            double thr = 0.05;
             for (int i = 0; i < rLength; i++)
             {
                 for (int j = 0; j < cLength; j++)
@@ -746,9 +742,9 @@ namespace AnalyzePhantom
                     Ellipse target = matrixForAuto[i, j];
                     if (matrixForAuto[i, j] != null)
                     {
-                        double ww = (double)target.w / target.h;
+                        double ratio = (double)target.w / target.h;
 
-                        if (ww > (1 - thr) && ww < (1 + thr))
+                        if (ratio > (1 - thr) && ratio < (1 + thr))
                         {
                             Cv2.Ellipse(temp, target.c, new OpenCvSharp.Size(target.w * 0.5, target.h * 0.5), 0, 0, 360, Scalar.Blue, 3, LineTypes.Link8);
                         }

@@ -526,7 +526,7 @@ namespace AnalyzePhantom
             this.btnHome.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnHome.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnHome.UseVisualStyleBackColor = true;
-            this.btnHome.Click += new System.EventHandler(this.btnHome_Ciick);
+            this.btnHome.Click += new System.EventHandler(this.btnHome_Click);
             // 
             // focal_layer_splitContainer1
             // 

@@ -25,22 +25,22 @@ namespace AnalyzePhantom
             Mat newImage = analyzingObject.Clone();
             Mat matrixImage = phantomOriginal.Clone();
 
-            Ellipse[,] em = smForAuto.eMatrix;
-            int OUT_U = em.GetUpperBound(0);
-            int OUT_D = em.GetLowerBound(0);
-            int J_U = em.GetUpperBound(1);
-            int J_D = em.GetLowerBound(1);
+            Ellipse[,] eMatrix = smForAuto.eMatrix;
+            int lastRow = eMatrix.GetUpperBound(0);
+            int firstRow = eMatrix.GetLowerBound(0);
+            int lastCol = eMatrix.GetUpperBound(1);
+            int firstCol = eMatrix.GetLowerBound(1);
 
-            for (int i = OUT_D; i <= OUT_U; i++)
+            for (int i = firstRow; i <= lastRow; i++)
             {
-                for (int j = J_D; j <= J_U; j++)
+                for (int j = firstCol; j <= lastCol; j++)
                 {
-                    Ellipse c = em[i, j];
+                    Ellipse c = eMatrix[i, j];
                     if (c != null)
                     {
                         // Cv2.Ellipse takes semi-axes, so the detected width and height are
                         // halved.
-                        Cv2.Ellipse(newImage, (OpenCvSharp.Point)c.c, new OpenCvSharp.Size(c.w * 0.5, c.h * 0.5), 0, 0, 360, Scalar.Blue, 3, LineTypes.Link8);
+                        Cv2.Ellipse(newImage, c.c, new OpenCvSharp.Size(c.w * 0.5, c.h * 0.5), 0, 0, 360, Scalar.Blue, 3, LineTypes.Link8);
                         // The ball's row and col give its place in the reference grid, which is
                         // drawn at the same spot on the reference image.
                         Cv2.Circle(matrixImage, mm.Matrix[c.row, c.col].MyPosition.X, mm.Matrix[c.row, c.col].MyPosition.Y, 3, Scalar.Blue, 2, LineTypes.Link8);
@@ -59,12 +59,12 @@ namespace AnalyzePhantom
             Mat newImage = analyzingObject.Clone();
             Mat matrixImage = phantomOriginal.Clone();
             
-            int no;
+            int matched;
             // Marks in yellow each detected ball that appears in no cell of eMatrix, which are the
             // balls left unmatched.
             foreach(Ellipse c in smForAuto.cvm_auto.em.circles)
             {
-                no = 0;
+                matched = 0;
                 for (int i = 0; i < smForAuto.eMatrix.GetLength(0); i++)
                 {
                     for (int j = 0; j < smForAuto.eMatrix.GetLength(1); j++)
@@ -73,14 +73,14 @@ namespace AnalyzePhantom
                         // Only circles still at 0 are drawn.
                         if(smForAuto.eMatrix[i,j] != null && smForAuto.eMatrix[i,j].Equals(c))
                         {
-                            no = 1;
+                            matched = 1;
                             break;
                         }
                     }
                 }
-                if(no == 0)
+                if(matched == 0)
                 {
-                    Cv2.Ellipse(newImage, (OpenCvSharp.Point)c.c, new OpenCvSharp.Size(c.w * 0.5, c.h * 0.5), 0, 0, 360, Scalar.Yellow, 3, LineTypes.Link8);
+                    Cv2.Ellipse(newImage, c.c, new OpenCvSharp.Size(c.w * 0.5, c.h * 0.5), 0, 0, 360, Scalar.Yellow, 3, LineTypes.Link8);
                 }
             }
 
@@ -108,28 +108,28 @@ namespace AnalyzePhantom
             Mat newImage = analyzingObject.Clone();
             Mat matrixImage = phantomOriginal.Clone();
 
-            List<BallMatching.BallLine> ll = smForAuto.cvm_auto.em.ll;
-            Scalar[] sc = { Scalar.Red, Scalar.Orange, Scalar.Yellow, Scalar.LimeGreen, Scalar.LightBlue, Scalar.Blue, Scalar.Purple};
-            int tcnt = 0;
+            List<BallMatching.BallLine> lines = smForAuto.cvm_auto.em.lines;
+            Scalar[] colors = { Scalar.Red, Scalar.Orange, Scalar.Yellow, Scalar.LimeGreen, Scalar.LightBlue, Scalar.Blue, Scalar.Purple};
+            int colorIndex = 0;
 
-            foreach (BallMatching.BallLine c in ll)
+            foreach (BallMatching.BallLine line in lines)
             {
-                foreach(Ellipse e1 in c)
+                foreach(Ellipse ball in line)
                 {
-                    if (e1 != null)
+                    if (ball != null)
                     {
                         // The radius is the mean of the two semi-axes. For example, w = 20 and h =
                         // 12 give 8.
-                        Cv2.Circle(newImage, new OpenCvSharp.Point(e1.x, e1.y), ((e1.w + e1.h) / 4), sc[tcnt], 3, LineTypes.Link8);
+                        Cv2.Circle(newImage, new OpenCvSharp.Point(ball.x, ball.y), ((ball.w + ball.h) / 4), colors[colorIndex], 3, LineTypes.Link8);
                         // A row or col of -1 means the ball has no grid position, so nothing is
                         // drawn on the reference image.
-                        if(e1.row != -1 & e1.col!=-1)
-                            Cv2.Circle(matrixImage, mm.Matrix[e1.row, e1.col].MyPosition.X, mm.Matrix[e1.row, e1.col].MyPosition.Y, 3, sc[tcnt], 2, LineTypes.Link8);
+                        if(ball.row != -1 & ball.col!=-1)
+                            Cv2.Circle(matrixImage, mm.Matrix[ball.row, ball.col].MyPosition.X, mm.Matrix[ball.row, ball.col].MyPosition.Y, 3, colors[colorIndex], 2, LineTypes.Link8);
                     }
                 }
                 // Every line gets one of seven colours, cycling back to red after purple.
-                tcnt++;
-                if (tcnt == 7) tcnt = 0;
+                colorIndex++;
+                if (colorIndex == colors.Length) colorIndex = 0;
             }
 
             debug_pictureBox1.Image = BitmapConverter.ToBitmap(newImage);
@@ -143,9 +143,9 @@ namespace AnalyzePhantom
             Mat newImage = analyzingObject.Clone();
             Mat matrixImage = phantomOriginal.Clone();
 
-            foreach (BallMatching.BallLine l in smForAuto.cvm_auto.em.ll)
+            foreach (BallMatching.BallLine line in smForAuto.cvm_auto.em.lines)
             {
-                foreach(Ellipse ball in l)
+                foreach(Ellipse ball in line)
                 {
                     if(ball!= null)
                     {
@@ -156,8 +156,8 @@ namespace AnalyzePhantom
                 }
             }
 
-            Scalar[] sc = { Scalar.Red, Scalar.Orange, Scalar.Yellow, Scalar.LimeGreen, Scalar.LightBlue, Scalar.Blue, Scalar.Purple };
-            int tcnt = 0;
+            Scalar[] colors = { Scalar.Red, Scalar.Orange, Scalar.Yellow, Scalar.LimeGreen, Scalar.LightBlue, Scalar.Blue, Scalar.Purple };
+            int colorIndex = 0;
 
         
             // Columns are walked from last to first, so the colour cycle starts at the rightmost
@@ -173,19 +173,19 @@ namespace AnalyzePhantom
 
                     if (cur!=null && e!=null)
                     {
-                        Cv2.Circle(newImage, new OpenCvSharp.Point(cur.x, cur.y), ((cur.w + cur.h) / 4), sc[tcnt], 3, LineTypes.Link8);
-                        Cv2.Circle(matrixImage, mm.Matrix[cur.row, cur.col].MyPosition.X, mm.Matrix[cur.row, cur.col].MyPosition.Y, 3, sc[tcnt], 2, LineTypes.Link8);
+                        Cv2.Circle(newImage, new OpenCvSharp.Point(cur.x, cur.y), ((cur.w + cur.h) / 4), colors[colorIndex], 3, LineTypes.Link8);
+                        Cv2.Circle(matrixImage, mm.Matrix[cur.row, cur.col].MyPosition.X, mm.Matrix[cur.row, cur.col].MyPosition.Y, 3, colors[colorIndex], 2, LineTypes.Link8);
 
                         if (previous != null)
                         {
-                            Cv2.Line(newImage, new OpenCvSharp.Point(cur.x, cur.y), new OpenCvSharp.Point(previous.x, previous.y), sc[tcnt], 3);
-                            Cv2.Line(matrixImage, mm.Matrix[cur.row, cur.col].MyPosition, mm.Matrix[previous.row, previous.col].MyPosition, sc[tcnt], 3);
+                            Cv2.Line(newImage, new OpenCvSharp.Point(cur.x, cur.y), new OpenCvSharp.Point(previous.x, previous.y), colors[colorIndex], 3);
+                            Cv2.Line(matrixImage, mm.Matrix[cur.row, cur.col].MyPosition, mm.Matrix[previous.row, previous.col].MyPosition, colors[colorIndex], 3);
                         }
                         previous = cur;
                     }
                 }
-                tcnt++;
-                if (tcnt == 7) tcnt = 0;
+                colorIndex++;
+                if (colorIndex == colors.Length) colorIndex = 0;
             }
             debug_pictureBox1.Image = BitmapConverter.ToBitmap(newImage);
             debug_pictureBox2.Image = BitmapConverter.ToBitmap(matrixImage);
@@ -242,14 +242,14 @@ namespace AnalyzePhantom
 
             System.Drawing.Point p = new System.Drawing.Point();
 
-            int pre = debug_pictureBox1.Image.Width;
-            int nxt = debug_pictureBox1.Image.Height;
+            int picture_width = debug_pictureBox1.Image.Width;
+            int picture_height = debug_pictureBox1.Image.Height;
 
             int blankX = 0;
             int blankY = 0;
 
-            double wFactor = Convert.ToDouble(debug_pictureBox1.Width) / Convert.ToDouble(pre);
-            double hFactor = Convert.ToDouble(debug_pictureBox1.Height) / Convert.ToDouble(nxt);
+            double wFactor = (double)debug_pictureBox1.Width / picture_width;
+            double hFactor = (double)debug_pictureBox1.Height / picture_height;
 
             // Maps a click in the picture box to image pixels, assuming the image is scaled to fit
             // and centred. If the box is taller than the image scaled to its width, the image
@@ -257,23 +257,23 @@ namespace AnalyzePhantom
             // bands left and right. Example: a 1000x500 image in a 400x400 box gives wFactor 0.4
             // and a scaled height of 200 < 400, so blankY = 200, the top band is 100, and a click
             // at (200, 150) maps to (500, 125).
-            if (debug_pictureBox1.Height > nxt * wFactor)
+            if (debug_pictureBox1.Height > picture_height * wFactor)
             {
-                p.X = pre * e.X / debug_pictureBox1.Width;
-                blankY = (int)(wFactor * nxt);
+                p.X = picture_width * e.X / debug_pictureBox1.Width;
+                blankY = (int)(wFactor * picture_height);
                 // Removes the top band first, then scales by the same width ratio. A click inside
                 // a band yields a negative or oversized Y, which debug_find_nearby_point clamps.
                 p.Y = (e.Y - (debug_pictureBox1.Height - blankY) / 2);
-                p.Y = (pre * p.Y) / debug_pictureBox1.Width;
+                p.Y = (picture_width * p.Y) / debug_pictureBox1.Width;
             }
             else
             {
-                p.Y = nxt * e.Y / debug_pictureBox1.Height;
-                blankX = (int)(hFactor * pre);
+                p.Y = picture_height * e.Y / debug_pictureBox1.Height;
+                blankX = (int)(hFactor * picture_width);
                 p.X = (e.X - (debug_pictureBox1.Width - blankX) / 2);
                 // Same correction along X, using the height ratio because the image fills the
                 // height here.
-                p.X = (nxt * p.X) / debug_pictureBox1.Height;
+                p.X = (picture_height * p.X) / debug_pictureBox1.Height;
             }
 
             debug_find_nearby_point(p);
@@ -311,7 +311,7 @@ namespace AnalyzePhantom
             // none exist. Ball alone then draws nothing.
             Ellipse center = matrixForAuto[debugSelectedBallrow, debugSelectedBallcol];
             OpenCvSharp.Point matCenter = mm.Matrix[debugSelectedBallrow, debugSelectedBallcol].MyPosition;
-            Scalar[] sc = {
+            Scalar[] colors = {
                 Scalar.Red,Scalar.Orange,Scalar.Yellow,Scalar.LimeGreen,
                 Scalar.LightBlue, Scalar.Blue,Scalar.Purple
             };
@@ -320,7 +320,7 @@ namespace AnalyzePhantom
             if (debug_checkBox1.Checked && center != null)
             {
                 //원본 
-                Cv2.Ellipse(newImage, (OpenCvSharp.Point)center.c, new OpenCvSharp.Size(center.w * 0.5, center.h * 0.5), 0, 0, 360, Scalar.Red, 3, LineTypes.Link8);
+                Cv2.Ellipse(newImage, center.c, new OpenCvSharp.Size(center.w * 0.5, center.h * 0.5), 0, 0, 360, Scalar.Red, 3, LineTypes.Link8);
                 //비교
                 Cv2.Circle(matrixImage, matCenter.X, matCenter.Y, 3, Scalar.Red, 2, LineTypes.Link8);
             }
@@ -339,8 +339,8 @@ namespace AnalyzePhantom
 
                     if (newE != null)
                     {
-                        Cv2.Ellipse(newImage, (OpenCvSharp.Point)newE.c, new OpenCvSharp.Size(newE.w * 0.5, newE.h * 0.5), 0, 0, 360, sc[i % 7], 3, LineTypes.Link8);
-                        Cv2.Circle(matrixImage, mat.X, mat.Y, 3, sc[i % 7], 2, LineTypes.Link8);
+                        Cv2.Ellipse(newImage, newE.c, new OpenCvSharp.Size(newE.w * 0.5, newE.h * 0.5), 0, 0, 360, colors[i % colors.Length], 3, LineTypes.Link8);
+                        Cv2.Circle(matrixImage, mat.X, mat.Y, 3, colors[i % colors.Length], 2, LineTypes.Link8);
 
                         // The first non-null ball only starts the chain. Segments join consecutive
                         // non-null balls, so gaps are bridged.
@@ -350,8 +350,8 @@ namespace AnalyzePhantom
                         }
                         else
                         {
-                            Cv2.Line(newImage, new OpenCvSharp.Point(newE.x, newE.y), new OpenCvSharp.Point(previous.x, previous.y), sc[debugSelectedBallrow % 7], 1);
-                            Cv2.Line(matrixImage, mat, matPrevious, sc[debugSelectedBallrow % 7], 1);
+                            Cv2.Line(newImage, new OpenCvSharp.Point(newE.x, newE.y), new OpenCvSharp.Point(previous.x, previous.y), colors[debugSelectedBallrow % colors.Length], 1);
+                            Cv2.Line(matrixImage, mat, matPrevious, colors[debugSelectedBallrow % colors.Length], 1);
                             previous = newE;
                             matPrevious = mat;
                         }
@@ -374,8 +374,8 @@ namespace AnalyzePhantom
 
                     if (newE != null)
                     {
-                        Cv2.Ellipse(newImage, (OpenCvSharp.Point)newE.c, new OpenCvSharp.Size(newE.w * 0.5, newE.h * 0.5), 0, 0, 360, sc[i % 7], 3, LineTypes.Link8);
-                        Cv2.Circle(matrixImage, mat.X, mat.Y, 3, sc[i % 7], 2, LineTypes.Link8);
+                        Cv2.Ellipse(newImage, newE.c, new OpenCvSharp.Size(newE.w * 0.5, newE.h * 0.5), 0, 0, 360, colors[i % colors.Length], 3, LineTypes.Link8);
+                        Cv2.Circle(matrixImage, mat.X, mat.Y, 3, colors[i % colors.Length], 2, LineTypes.Link8);
 
                         if (previous == null) {
                             previous = newE;
@@ -383,8 +383,8 @@ namespace AnalyzePhantom
                         }
                         else
                         {
-                            Cv2.Line(newImage, new OpenCvSharp.Point(newE.x, newE.y), new OpenCvSharp.Point(previous.x, previous.y), sc[debugSelectedBallcol % 7], 1);
-                            Cv2.Line(matrixImage, mat, matPrevious, sc[debugSelectedBallcol % 7], 1);
+                            Cv2.Line(newImage, new OpenCvSharp.Point(newE.x, newE.y), new OpenCvSharp.Point(previous.x, previous.y), colors[debugSelectedBallcol % colors.Length], 1);
+                            Cv2.Line(matrixImage, mat, matPrevious, colors[debugSelectedBallcol % colors.Length], 1);
                             previous = newE;
                             matPrevious = mat;
                         }
@@ -430,7 +430,7 @@ namespace AnalyzePhantom
                 views[i].Visible = i == index;
             }
         }
-        private void btnHome_Ciick(object sender, EventArgs e) { checkCurrentBtn(0); }
+        private void btnHome_Click(object sender, EventArgs e) { checkCurrentBtn(0); }
         private void btn_menu1_Click(object sender, EventArgs e) { checkCurrentBtn(1); }
         private void btn_menu2_Click(object sender, EventArgs e) { checkCurrentBtn(2); }
         private void btn_menu3_Click(object sender, EventArgs e) { checkCurrentBtn(3); }

@@ -100,7 +100,7 @@ namespace AnalyzePhantom
         public int mtfSelectedBallcol = 18;
 
         private List<string> resultPath = new List<string>();
-        private int u = 0;
+        private int debugImageCount = 0;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button btn_menu1;
@@ -345,7 +345,6 @@ namespace AnalyzePhantom
             }
             curSelected.Height = btnHome.Height;
             curSelected.Top = btnHome.Top;
-            var folderInfo = new DirectoryInfo("dbg");
 
             original = new Mat[maxAnalyse];
             original_count = 0;
@@ -363,12 +362,12 @@ namespace AnalyzePhantom
                 {
                     if(e != null)
                     {
-                        Cv2.Ellipse(img_result, (OpenCvSharp.Point)e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, color, 3);
+                        Cv2.Ellipse(img_result, e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, color, 3);
                         Cv2.Line(img_result, e.x - e.w / 2, e.y, e.x + e.w / 2, e.y, color, 3);
                         Cv2.Line(img_result, e.x, e.y - e.h / 2, e.x, e.y + e.h / 2, color, 3);
                     }
                 }
-                Cv2.ImWrite("dbg/result" + (u++) + ".bmp", img_result);
+                Cv2.ImWrite("dbg/result" + (debugImageCount++) + ".bmp", img_result);
             }
         }
 
@@ -379,17 +378,12 @@ namespace AnalyzePhantom
                 Mat img_result = new Mat(img_detected.Size(), MatType.CV_8UC3);
                 img_detected.CopyTo(img_result);
                 Cv2.Line(img_result, new OpenCvSharp.Point(x1, y1), new OpenCvSharp.Point(x2, y2), Scalar.Yellow, 3);
-                Cv2.ImWrite("dbg/result" + (u++) + ".bmp", img_result);
+                Cv2.ImWrite("dbg/result" + (debugImageCount++) + ".bmp", img_result);
             }
         }
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            string[] args = Environment.GetCommandLineArgs();
-            if (args.Length == 2)
-            {
-                string file = args[1];
-            }
             phantomOriginal = new Mat("recomplexBP80.png", ImreadModes.AnyColor);
             mm.setMat(phantomOriginal);
             curSelected.Height = btnHome.Height;
@@ -517,15 +511,15 @@ namespace AnalyzePhantom
             if (focal_layer_checkBox1.Checked == true)
             {
                 Ellipse[] startEllipse = null;
-                foreach (Ellipse[] free in focalLine)
+                foreach (Ellipse[] focal in focalLine)
                 {
-                    if (free[2] != free[0])
+                    if (focal[2] != focal[0])
                     {
                         if (startEllipse != null)
                         {
-                            Cv2.Line(originalDraw, (OpenCvSharp.Point)startEllipse[1].c, (OpenCvSharp.Point)free[1].c, Scalar.Red, 5);
+                            Cv2.Line(originalDraw, startEllipse[1].c, focal[1].c, Scalar.Red, 5);
                         }
-                        startEllipse = free;
+                        startEllipse = focal;
                     }
                 }
             }
@@ -544,7 +538,7 @@ namespace AnalyzePhantom
                             double elRatio = e.w / (double)e.h;
                             if (elRatio > (1 - ratio) && elRatio < (1 + ratio))
                             {
-                                Cv2.Ellipse(originalDraw, (OpenCvSharp.Point)e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Blue, 3);
+                                Cv2.Ellipse(originalDraw, e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Blue, 3);
                             }
                         }
                     }
@@ -661,7 +655,7 @@ namespace AnalyzePhantom
             mtfm.analyzeMTFball(ref mtfpic, ball);
 
             Mat mtfCopy = analyzingObject.Clone();
-            Cv2.Ellipse(mtfCopy, (OpenCvSharp.Point)ball.c, new OpenCvSharp.Size(ball.w * 0.5, ball.h * 0.5), 0, 0, 360, Scalar.Red, 3);
+            Cv2.Ellipse(mtfCopy, ball.c, new OpenCvSharp.Size(ball.w * 0.5, ball.h * 0.5), 0, 0, 360, Scalar.Red, 3);
             System.Drawing.Image old = pictureBox_mtf1.Image;
             pictureBox_mtf1.Image = mtfCopy.ToBitmap();
             old?.Dispose();
@@ -773,24 +767,24 @@ namespace AnalyzePhantom
             {
                 s.Points.Clear();
             }
-            foreach (double SERIAL in mtfm.getESF())
+            foreach (double value in mtfm.getESF())
             {
-                chart_esf.Series["ESF"].Points.Add(SERIAL);
+                chart_esf.Series["ESF"].Points.Add(value);
             }
 
-            foreach (double SERIAL in mtfm.getLSF())
+            foreach (double value in mtfm.getLSF())
             {
-                chart_lsf.Series["LSF"].Points.Add(SERIAL);
+                chart_lsf.Series["LSF"].Points.Add(value);
             }
 
-            List<double> a = mtfm.getMTF();
-            List<double> b = mtfm.getFrequency();
-            int lowest_index = a.Count();
-            if (b.Count() < lowest_index)
-                lowest_index = b.Count();
+            List<double> mtf = mtfm.getMTF();
+            List<double> frequency = mtfm.getFrequency();
+            int lowest_index = mtf.Count();
+            if (frequency.Count() < lowest_index)
+                lowest_index = frequency.Count();
             for (int i = 0; i < lowest_index; i++)
             {
-                chart_mtf.Series["MTF"].Points.AddXY(b[i], a[i]);
+                chart_mtf.Series["MTF"].Points.AddXY(frequency[i], mtf[i]);
             }
 
             chart_esf.ChartAreas["ChartArea1"].AxisX.Interval = 1;
