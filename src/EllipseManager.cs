@@ -7,12 +7,12 @@ namespace AnalyzePhantom
 {
     /// <summary>
     /// The balls of one picture: every bright blob found (circles), those placed on the reference
-    /// grid (eMatrix) and the placed balls by horizontal line (ll).
+    /// grid (eMatrix) and the placed balls by horizontal line (lines).
     /// </summary>
     public class EllipseManager
     {
         public List<Ellipse> circles = new List<Ellipse>();
-        public List<BallMatching.BallLine> ll = new List<BallMatching.BallLine>();
+        public List<BallMatching.BallLine> lines = new List<BallMatching.BallLine>();
         public Ellipse[,] eMatrix;
 
         public EllipseManager(Mat image, CirclePosition[,] reference)
@@ -31,7 +31,7 @@ namespace AnalyzePhantom
                 BallMatching.BallLine line = new BallMatching.BallLine();
                 for (int c = 0; c < cols; c++)
                     if (eMatrix[r, c] != null) line.Add(eMatrix[r, c]);
-                if (line.Count > 0) ll.Add(line);
+                if (line.Count > 0) lines.Add(line);
             }
         }
 

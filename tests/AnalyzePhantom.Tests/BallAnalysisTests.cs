@@ -46,8 +46,8 @@ namespace AnalyzePhantom.Tests
                 Ellipse found = Assert.Single(sm.cvm_auto.em.circles, e => Math.Abs(e.x - p.X) <= 1 && Math.Abs(e.y - p.Y) <= 1);
                 Assert.Equal((-1, -1), (found.row, found.col));
             }
-            Assert.Equal(Enumerable.Range(0, 23), sm.cvm_auto.em.ll.Select(line => line[0].row));
-            foreach (BallMatching.BallLine line in sm.cvm_auto.em.ll)
+            Assert.Equal(Enumerable.Range(0, 23), sm.cvm_auto.em.lines.Select(line => line[0].row));
+            foreach (BallMatching.BallLine line in sm.cvm_auto.em.lines)
             {
                 Assert.All(line, e => Assert.Equal(line[0].row, e.row));
                 Assert.Equal(line.Select(e => e.x).OrderBy(x => x), line.Select(e => e.x));
